@@ -1,0 +1,35 @@
+using System;
+using System.Globalization;
+using System.Windows.Data;
+
+namespace IxleTec.Converters
+{
+   public class BooleanToAngleConverter : IValueConverter
+   {
+
+      #region IValueConverter Members
+
+      /// <summary>
+      /// true gives 180 and false or null gives 0, as an int.
+      /// </summary>
+      public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
+      {
+         int intRetVal = 0;
+
+         if (value != null)
+         {
+            intRetVal = ((bool)value) == true ? 180 : 0;
+         }
+
+         return intRetVal;
+
+      }
+
+      public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
+      {
+         throw new NotImplementedException();
+      }
+
+      #endregion
+   }
+}

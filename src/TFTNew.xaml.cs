@@ -1,0 +1,520 @@
+using IxleTec.Helper;
+using IxleTec.UserControls;
+
+using Microsoft.Win32;
+
+using OutlineText;
+
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ComponentModel;
+using System.Linq;
+
+using System.Timers;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Documents;
+using System.Windows.Input;
+using System.Windows.Media;
+namespace IxleTec
+{
+    /// <summary>
+    /// Interaction logic for TFTNew.xaml
+    /// </summary>
+    public partial class TFTNew : UserControl
+    {
+        private string _xPos;
+
+        private List<ContentControl> lstDynTb = new List<ContentControl>();
+
+        private List<ContentControl> lstImg = new List<ContentControl>();
+
+        private ObservableCollection<TextBox> obsDynTextBox = new ObservableCollection<TextBox>();
+
+        private ObservableCollection<Image> obsImage = new ObservableCollection<Image>();
+
+        public string XPos
+        {
+            get { return _xPos;}
+            set { _xPos = value; }
+        }
+
+        public delegate void FuncDelegate(bool[] Visible);
+
+        public static FuncDelegate AddRemoveObjectsDelegate;
+
+        public delegate bool[] FuncDelegate1();
+
+        public static FuncDelegate1 GetObjectsStatesDelegate;
+
+        /// <summary>
+        /// Skips InitializeComponent in the designer. SetGridPos then returns before touching the
+        /// named elements, which are null there.
+        /// </summary>
+        public TFTNew()
+        {
+            if ( !DesignerProperties.GetIsInDesignMode ( this ) )
+            {
+                // Init all View specific components
+                InitializeComponent ();
+            }
+
+            SetGridPos ();
+
+            // init all delegates
+            AddRemoveObjectsDelegate += AddRemoveObjects;
+            GetObjectsStatesDelegate += GetObjectsStates;
+        }
+
+        public void CleraWindow()
+        {
+        }
+
+        /// <summary>
+        /// Visible needs at least five entries in this order: left arrow, right arrow, floor
+        /// designation, floor text, event box. A shorter array throws IndexOutOfRangeException.
+        /// Arrows become Hidden and keep their layout space; the other three collapse.
+        /// </summary>
+        public void AddRemoveObjects(bool [] Visible)
+        {
+            _ucLeft.Visibility          = (  Visible[0] == true ? Visibility.Visible : Visibility.Hidden  ); // definition des Left Arrows
+            _ucRight.Visibility         = (  Visible[1] == true ? Visibility.Visible : Visibility.Hidden  ); // definition des Right Arrows
+            _ucDesignation.Visibility   = (  Visible[2] == true ? Visibility.Visible : Visibility.Collapsed ); // definition des Authority Designation Windows
+            _ucFloorText.Visibility     = (  Visible[3] == true ? Visibility.Visible : Visibility.Collapsed ); // definition des Floor Text Windows
+            _ucEventText.Visibility     = (  Visible[4] == true ? Visibility.Visible : Visibility.Collapsed ); // definition des Event Window
+        }
+
+
+        /// <summary>
+        /// Uses the same index order as AddRemoveObjects. Hidden and Collapsed both read as false,
+        /// so the result can be passed straight back.
+        /// </summary>
+        public bool[] GetObjectsStates()
+        {
+            
+            bool[] isVisible = new bool[5];
+
+            isVisible[0] = ( _ucLeft.Visibility          == Visibility.Visible   ? true : false );
+            isVisible[1] = ( _ucRight.Visibility         == Visibility.Visible   ? true : false );
+            isVisible[2] = ( _ucDesignation.Visibility   == Visibility.Visible   ? true : false );
+            isVisible[3] = ( _ucFloorText.Visibility     == Visibility.Visible   ? true : false );
+            isVisible[4] = ( _ucEventText.Visibility     == Visibility.Visible   ? true : false );
+
+            return isVisible;
+        }
+
+        private void button1_Click ( object sender, RoutedEventArgs e )
+        {
+        }
+
+        private void button2_Click ( object sender, RoutedEventArgs e )
+        {
+            
+        }
+
+
+
+        private void button1_Click_1 ( object sender, RoutedEventArgs e )
+        {
+        }
+
+        private void _ucLeft_MouseEnter ( object sender, System.Windows.Input.MouseEventArgs e )
+        {
+            
+        }
+
+        private void _ucLeft_LayoutUpdated ( object sender, System.EventArgs e )
+        {
+          
+        }
+
+        private void _ucLeft_MouseMove ( object sender, MouseEventArgs e )
+        {
+            ContentControl ucArrow = new ContentControl();
+            ucArrow = (ContentControl) sender;
+
+          
+            String sbBreite = Convert.ToString ( (int)ucArrow.Height );
+            String sbHoehe = Convert.ToString ( (int)ucArrow.Width );
+            
+            
+        }
+
+        /// <summary>
+        /// Overrides the Grid.Column and Grid.Row values from the XAML so every canvas overlays
+        /// cell 0/0. Elements are then placed only by their Canvas coordinates. Returns false in
+        /// the designer.
+        /// </summary>
+        public bool SetGridPos ()
+        {
+            if ( (bool)DesignerProperties.IsInDesignModeProperty.GetMetadata ( typeof ( DependencyObject ) ).DefaultValue )
+                return false;
+
+            _canArrowLeft.SetValue ( Grid.ColumnProperty, 0 );
+            _canArrowRightTbShowPos.SetValue ( Grid.ColumnProperty, 0 );
+            _canArrowRight.SetValue ( Grid.ColumnProperty, 0 );
+            _floorWindowGrid.SetValue ( Grid.ColumnProperty, 0 );
+            _canFloorCommentTbShowPos.SetValue ( Grid.RowProperty, 0 );
+            _canFloorComment.SetValue ( Grid.RowProperty, 0 );
+            _canEventTbShowPosNew.SetValue ( Grid.RowProperty, 0 );
+            _canEventNew.SetValue ( Grid.RowProperty, 0 );
+            _canEventDateTime.SetValue ( Grid.RowProperty, 0 );
+            _canEventBoxFullView.SetValue ( Grid.RowProperty, 0 );
+            _canDestCallBox.SetValue ( Grid.RowProperty, 0 );
+            _canDestCallView.SetValue ( Grid.RowProperty, 0 );
+            _canDestCallBoxShowPos.SetValue ( Grid.RowProperty, 0 );
+            
+            return true;
+        }
+
+        private void _canArrowLeftTbShowPos_MouseMove ( object sender, MouseEventArgs e )
+        {
+        }
+
+        /// <summary>
+        /// Pulls each control under borderTFT back inside its parent. If it overflows on the right,
+        /// it is moved flush right when narrower than the parent, otherwise set to left 0 and
+        /// shrunk to the parent's width. The per-name placements below apply only when there was no
+        /// horizontal overflow.
+        /// </summary>
+        public void SetControls()
+        {
+            IEnumerable<Control> controls = FindControls.FindVisualChildren<Control> ( borderTFT );
+            String s = "";
+            foreach ( Control c in controls )
+            {
+                if ( c != null )
+                {
+                    Control parent     =  IxleTec.UserControls.MoveThumb.GetParentControl(c);
+
+                    if ( parent != null )
+                    {
+
+                        String cName = c.Name;
+                        // Example: parent 300 wide, control 80 wide at left 250. 330 > 300, so
+                        // left becomes 300 - 80 = 220.
+                        if ( c.ActualWidth + (int)Canvas.GetLeft(c) > parent.ActualWidth ) 
+                        {
+                            if ( c.ActualWidth < parent.ActualWidth )
+                                c.SetValue ( Canvas.LeftProperty, parent.Width - c.ActualWidth );
+                            else
+                                c.SetValue ( Canvas.LeftProperty, (double)0 );
+
+                            if ( c.ActualWidth > parent.ActualWidth )
+                                c.SetValue ( FrameworkElement.WidthProperty, parent.ActualWidth );
+                        }
+                        else if ( c.Name == "_ucRight" )
+                        {
+                            // Right arrow flush with the parent's right edge, rounded to whole
+                            // pixels.
+                            c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.Width - c.ActualWidth));          
+                            
+                        }
+                        else if ( c.Name == "_ucLeft" )
+                        {
+                            c.SetValue ( Canvas.LeftProperty, (double)0 );
+                        }
+                        else if ( c.Name == "_ucDesignation" )
+                        {
+                            // Example: parent 300, control 101 wide gives 150 - 50.5 = 99.5, which
+                            // Math.Round turns into 100.
+                            c.SetValue ( Canvas.LeftProperty, Math.Round ( parent.Width / 2 - c.ActualWidth / 2 ) );
+                            
+                        }
+                        else if ( c.Name == "_ucEventText" )
+                        {
+                            c.SetValue ( Canvas.LeftProperty, (double)0 );
+                            c.SetValue ( FrameworkElement.WidthProperty, (double)parent.Width );
+                            // Event box spans the full width and sits on the parent's bottom edge.
+                            c.SetValue ( Canvas.TopProperty, (double)parent.Height - c.ActualHeight );
+                            
+                        }
+                        else if ( c.Name == "_ucFloorText" )
+                        {
+                            c.SetValue ( FrameworkElement.WidthProperty, (double)parent.Width );
+                        }
+
+                        // A parent without an explicit Height has Height NaN, and NaN > 0 is
+                        // false, so the vertical clamp is skipped for it.
+                        if ( parent.Height > 0 && c.ActualHeight + (int)Canvas.GetTop(c) > parent.ActualHeight )
+                        {
+                            if ( c.ActualHeight < parent.ActualHeight )
+                                c.SetValue ( Canvas.TopProperty, parent.ActualHeight - c.ActualHeight );
+                            else
+                                c.SetValue ( Canvas.TopProperty, (double)0 );
+
+                            if ( c.ActualHeight > parent.ActualHeight )
+                                c.SetValue ( FrameworkElement.HeightProperty, parent.ActualHeight );
+                        }
+
+                        s += "cName: " + cName.PadRight ( 40, ' ' )  
+                            + "; ActualWidth:" + c.ActualWidth.ToString().PadLeft ( 12, ' ' ) 
+                            + "; (int)Canvas.GetLeft(c): " + ((int)Canvas.GetLeft ( c )).ToString().PadLeft ( 12, ' ' ) 
+                            + "; (int)Canvas.GetTop(c): " + ((int)Canvas.GetTop ( c )).ToString().PadLeft ( 12, ' ' ) 
+                            + "; parent.ActualWidth: " + parent.ActualWidth.ToString().PadLeft ( 12, ' ' ) 
+                            + Environment.NewLine;
+
+                    }
+                }
+            }
+
+            // After the loop the two 200 by 200 layout areas are reset to 20 from the top and
+            // centred horizontally. For example, ActualWidth 800 gives PosX 300. Any stored values
+            // are overwritten.
+            Window1.weltadexProject.GridLayout.CanBWWidth      = 200.0; 
+            Window1.weltadexProject.GridLayout.CanBWHeight     = 200.0;
+            Window1.weltadexProject.GridLayout.CanBWPosX       = this.ActualWidth / 2 - Window1.weltadexProject.GridLayout.CanBWWidth / 2;
+            Window1.weltadexProject.GridLayout.CanBSWidth      = 200.0;
+            Window1.weltadexProject.GridLayout.CanBSHeight     = 200.0;
+            Window1.weltadexProject.GridLayout.CanBWPosY       = 20.0;
+            Window1.weltadexProject.GridLayout.CanBSPosX       = this.ActualWidth / 2 - Window1.weltadexProject.GridLayout.CanBSWidth / 2;
+            Window1.weltadexProject.GridLayout.CanBSPosY       = 20.0;
+        }
+
+        /// <summary>
+        /// Centres horizontally every control with this name; Top is left as is. No matching name
+        /// changes nothing.
+        /// </summary>
+        public void zentriereControl(String controlName)
+        {
+            IEnumerable<Control> controls = FindControls.FindVisualChildren<Control> ( borderTFT );
+            foreach ( Control c in controls )
+            {
+                if ( c != null )
+                {
+                    Control parent     =  IxleTec.UserControls.MoveThumb.GetParentControl(c);
+                    if ( parent != null && c.Name == controlName )
+                    {
+                        c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.Width / 2 - c.ActualWidth / 2 )); 
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Copies parent.Width. A parent without an explicit Width passes NaN, which WPF treats as
+        /// automatic width.
+        /// </summary>
+        public void strechWidthControl(String controlName)
+        {
+            IEnumerable<Control> controls = FindControls.FindVisualChildren<Control>(borderTFT);
+            foreach (Control c in controls)
+            {
+                if (c != null)
+                {
+                    Control parent = IxleTec.UserControls.MoveThumb.GetParentControl(c);
+
+                    if (parent != null && c.Name == controlName)
+                    {
+                        c.SetValue(FrameworkElement.WidthProperty, parent.Width);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Sets the named control to 1 by 1 and keeps its position.
+        /// </summary>
+        public void schrumpfControl ( String controlName )
+        {
+            IEnumerable<Control> controls = FindControls.FindVisualChildren<Control>(borderTFT);
+            foreach (Control c in controls)
+            {
+                if (c != null)
+                {
+                    Control parent = IxleTec.UserControls.MoveThumb.GetParentControl(c);
+
+                    if (parent != null && c.Name == controlName)
+                    {
+                        c.SetValue(FrameworkElement.WidthProperty, Convert.ToDouble(1));
+                        c.SetValue(FrameworkElement.HeightProperty, Convert.ToDouble(1));
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Stricter variant of SetControls. On any overflow the control moves to 0 on that axis and
+        /// takes the parent's full actual size. Example: parent 300, control 80 at 250 becomes left
+        /// 0, width 300.
+        /// </summary>
+        public void SetControlsX()
+        {
+            
+            IEnumerable<Control> controls = FindControls.FindVisualChildren<Control>(borderTFT);
+            foreach (Control c in controls)
+            {
+                if (c != null)
+                {
+                    Control parent = IxleTec.UserControls.MoveThumb.GetParentControl(c);
+
+                    if (parent != null)
+                    {
+
+                        
+                        if (c.ActualWidth + (int)Canvas.GetLeft(c) > parent.ActualWidth)
+                        {
+                            c.SetValue(Canvas.LeftProperty, (double)0);
+                            c.SetValue(FrameworkElement.WidthProperty, parent.ActualWidth);
+
+                            
+                        }
+
+                        if (c.ActualHeight + (int)Canvas.GetTop(c) > parent.ActualHeight)
+                        {
+                            c.SetValue(Canvas.TopProperty, (double)0);
+                            c.SetValue(FrameworkElement.HeightProperty, parent.ActualHeight);
+                         }
+                    }
+                }
+            }
+
+        }
+
+        private void button1_Click_2 ( object sender, RoutedEventArgs e )
+        {
+            SetControls ();
+        }
+
+        private void borderTFT_MouseRightButtonDown ( object sender, MouseButtonEventArgs e )
+        {
+            UserControls.AddRemoveObjects arObjects = new UserControls.AddRemoveObjects();
+            arObjects.ShowDialog ();
+        }
+
+        private void _canArrowLeft_MouseRightButtonDown ( object sender, MouseButtonEventArgs e )
+        {
+        }
+
+        private void _btnAddRemoveObjects_Cancel_Click ( object sender, RoutedEventArgs e )
+        {
+        }
+
+
+
+        private void Button_Click ( object sender, RoutedEventArgs e )
+        {
+            AddTextBox ( 30, 50, 10, 10, 1, 16, "Hi", FontWeights.Bold, "Arial", "Green" );
+        }
+
+        /// <summary>
+        /// At most 100 boxes, counted by lstDynTb. Count goes into the container Tag, the menu item
+        /// Tag and the name "txtBox_" + Count. A negative Count puts '-' into the name, which WPF
+        /// rejects.
+        /// </summary>
+        public void AddTextBox ( int CcHeight, int CcWidth, int CcTop, int CcLeft, int Count, int FntSize, string TbText, FontWeight TbFontWeight, string TbFontFamily, string TbForeground )
+        {
+            if ( lstDynTb.Count < 100 )
+            {
+                ContentControl cc = new ContentControl ();
+                TextBox tbx = new TextBox ();
+                cc.Height = CcHeight;
+                cc.Width = CcWidth;
+                cc.SetValue ( Canvas.TopProperty, (double)CcTop );
+                cc.SetValue ( Canvas.LeftProperty, (double)CcLeft );
+
+                tbx.PreviewMouseLeftButtonDown += new MouseButtonEventHandler ( tbx_PreviewMouseLeftButtonDown );
+
+                // Offset so the TextBox tag differs from its container's: Count 3 gives container
+                // Tag 3 and TextBox Tag 103.
+                tbx.Tag = Count + 100;
+
+                // FindResource throws if "TemplateStyleOn" cannot be found.
+                cc.Style = (Style)FindResource ( "TemplateStyleOn" );
+                cc.Tag = Count;
+                tbx.FontSize = FntSize;
+                tbx.TextWrapping = TextWrapping.Wrap;
+                tbx.Text = TbText;
+                tbx.FontWeight = TbFontWeight;
+                tbx.FontFamily = new FontFamily ( TbFontFamily );
+                // Accepts colour names or hex strings such as "#FF008000"; an unrecognised string
+                // throws.
+                tbx.Foreground = (Brush)new BrushConverter ().ConvertFromString ( TbForeground );
+                tbx.BorderThickness = new Thickness ( 0 );
+                // Clicks pass through the TextBox to the ContentControl around it instead of
+                // editing the text.
+                tbx.IsHitTestVisible = false;
+                tbx.Background = System.Windows.Media.Brushes.Transparent;
+                tbx.Name = "txtBox_" + Count;
+                cc.IsHitTestVisible = true;
+
+                ContextMenu tbm = new ContextMenu ();
+                MenuItem mi = new MenuItem ();
+                mi.Header = "Lösche TextBox";
+                mi.Tag = Count;
+                mi.Click += new System.Windows.RoutedEventHandler ( mi_Click );
+                tbm.Items.Add ( mi );
+
+                cc.ContextMenu = tbm;
+
+                cc.Content = tbx;
+
+                lstDynTb.Add ( cc );
+                obsDynTextBox.Add ( tbx );
+
+                // Each call builds a new StackPanel holding only this container and replaces the
+                // slideshow content. Only the latest box is shown, while lstDynTb and
+                // obsDynTextBox keep all of them.
+                StackPanel stackPanel = new StackPanel ();
+
+                stackPanel.Children.Add ( cc );
+
+                _ucSlideShow.Content = (StackPanel)stackPanel;
+            }
+            else
+            {
+                MessageBox.Show ( Application.Current.MainWindow, "Maximale Anzahl an Textboxen erreicht" );
+            }
+        }
+
+        private void tbx_PreviewMouseLeftButtonDown ( object sender, MouseButtonEventArgs e )
+        {
+            TextBox tbx = new TextBox ();
+            tbx = (TextBox)sender;
+            Convert.ToInt32(tbx.Tag);
+            
+        }
+
+        private void mi_Click ( object sender, RoutedEventArgs e )
+        {
+            MenuItem mi = new MenuItem ();
+            mi = (MenuItem)sender;
+            String toDel = mi.Tag.ToString();
+        }
+
+        /// <summary>
+        /// Copies the left arrow's size to the right arrow unchanged.
+        /// </summary>
+        private void _miFitToLeftArrow_Click ( object sender, RoutedEventArgs e )
+        {
+            Window1.weltadexProject.GridLayout.CanArrowRightHeight = Window1.weltadexProject.GridLayout.CanArrowLeftHeight;
+            Window1.weltadexProject.GridLayout.CanArrowRightWidth = Window1.weltadexProject.GridLayout.CanArrowLeftWidth;
+        }
+
+        /// <summary>
+        /// The int casts drop fractions, so a right arrow height of 40.7 gives the left arrow 40.
+        /// </summary>
+        private void _miFitToRightArrow_Click ( object sender, RoutedEventArgs e )
+        {
+            Window1.weltadexProject.GridLayout.CanArrowLeftHeight = (int)Window1.weltadexProject.GridLayout.CanArrowRightHeight;
+            Window1.weltadexProject.GridLayout.CanArrowLeftWidth = (int)Window1.weltadexProject.GridLayout.CanArrowRightWidth;
+        }
+
+        private void _miPosToLeftArrow_Click ( object sender, RoutedEventArgs e )
+        {
+            Window1.weltadexProject.GridLayout.CanArrowRightPosX = Window1.weltadexProject.GridLayout.CanArrowLeftPosX;
+            Window1.weltadexProject.GridLayout.CanArrowRightPosY = Window1.weltadexProject.GridLayout.CanArrowLeftPosY;
+        }
+
+        /// <summary>
+        /// Same truncation as above: the left arrow's position loses any fractional part of the
+        /// right arrow's.
+        /// </summary>
+        private void _miPosToRightArrow_Click ( object sender, RoutedEventArgs e )
+        {
+            Window1.weltadexProject.GridLayout.CanArrowLeftPosX = (int)(Window1.weltadexProject.GridLayout.CanArrowRightPosX);
+            Window1.weltadexProject.GridLayout.CanArrowLeftPosY = (int)Window1.weltadexProject.GridLayout.CanArrowRightPosY;
+        }
+	}
+}

@@ -1,0 +1,632 @@
+#region Using Directives
+
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows;
+using System.Windows.Controls;
+
+using System.Xml.Serialization;
+using System.IO;
+using System.Linq;
+using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Threading;
+
+using WinForms = System.Windows.Forms;
+using Drawing = System.Drawing;
+
+using System.Windows.Interop;
+using System.Windows.Threading;
+
+using LocalizeExtension;
+
+using IxleTec.Entities;
+
+using preBeta.AppDater;
+using preBeta.AppDater.DataTypes;
+#endregion
+
+namespace IxleTec
+{
+    public partial class Window1 : Window
+    {
+        #region methods
+        public static TEazProject EazProject_LoadFromFile(string FileName)
+        {
+            animationstate3or4 = false;
+            TEazProject p = new TEazProject();
+            FileInfo fileInfoObj = new FileInfo(FileName);
+            if(fileInfoObj.Exists)
+            {
+                XmlSerializer xmlDataSerializationObj = new XmlSerializer(typeof(TEazProject));
+                FileStream fileStrmObj = new FileStream(FileName, FileMode.Open);
+                p = (TEazProject)xmlDataSerializationObj.Deserialize(fileStrmObj);
+                p.HasBS = false;
+                p.HasBW = false;
+                try
+                {
+                    int versionnumber = Convert.ToInt32(p.VersionInfo.Replace(".", ""));
+                    if ((versionnumber == 0) || (versionnumber < 2038))
+                    {
+                        p.ArrowPropWf_L = (ArrowProps)p.ArrowPropWf.Clone();
+                        p.ArrowPropWf_R = (ArrowProps)p.ArrowPropWf.Clone();
+                        // The "_L"/"_R" names are only used when a matching resource exists;
+                        // otherwise both copies keep the base arrow name.
+                        if (Application.Current.TryFindResource(p.ArrowPropWf.ArrowName + "_L") != null)
+                        {
+                            p.ArrowPropWf_L.ArrowName = p.ArrowPropWf.ArrowName + "_L";
+                            p.ArrowPropWf_R.ArrowName = p.ArrowPropWf.ArrowName + "_R";
+                        }
+                    }
+                }
+                catch { }
+
+                // "0" marks a file from the previous designer generation; the grid rows and
+                // columns it stored as strings are turned into absolute positions and sizes below.
+                if (p.VersionInfo == "0")
+                {
+                    // Example: Height 480 with top 40, comment 60, bottom 20 and special 60 leaves
+                    // a floor window 300 high.
+                    p.GridLayout.CanFloorWindowHeight = p.Height - (ConvStringToInt(p.GridLayout.Row_Main_Top) + ConvStringToInt(p.GridLayout.Row_Floorcomment) + ConvStringToInt(p.GridLayout.Row_Main_Bottom) + ConvStringToInt(p.GridLayout.Row_Special));
+                    p.GridLayout.CanFloorWindowWidth = p.Width - (ConvStringToInt(p.GridLayout.Col_Main_Left) + ConvStringToInt(p.GridLayout.Col_Main_Right));
+                    p.GridLayout.CanFloorWindowPosY = ConvStringToInt(p.GridLayout.Row_Main_Top);
+                    p.GridLayout.CanFloorWindowPosX = ConvStringToInt(p.GridLayout.Col_Main_Left);
+
+                    p.GridLayout.UcEventTextHeight = ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventTextWidth = p.Width;
+                    p.GridLayout.UcEventTextPosY = p.Height - ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventTextPosX = 0;
+
+                    p.GridLayout.UcEventTextImgHeight = ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventTextImgWidth = ConvStringToInt(p.GridLayout.Col_Special_Left);
+                    p.GridLayout.UcEventTextImgPosY = 0;
+                    p.GridLayout.UcEventTextImgPosX = 1;
+                    p.GridLayout.UcEventTextTbHeight = ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventTextTbWidth = p.Width - ConvStringToInt(p.GridLayout.Col_Special_Left);
+                    p.GridLayout.UcEventTextTbPosY = 0;
+                    p.GridLayout.UcEventTextTbPosX = ConvStringToInt(p.GridLayout.Col_Special_Left);
+                    
+                    p.HasEventBox = true;
+                    if (ConvStringToInt(p.GridLayout.Row_Floorcomment) > 0)
+                    {
+                        p.GridLayout.CanFloorCommentHeight = ConvStringToInt(p.GridLayout.Row_Floorcomment);
+                        p.GridLayout.CanFloorCommentWidth = p.Width - (ConvStringToInt(p.GridLayout.Col_Comment_Left) + ConvStringToInt(p.GridLayout.Col_Comment_Right));
+                        // The comment strip sits directly below the floor window and its bottom
+                        // margin: 40 + 300 + 20 = 360 with the numbers above.
+                        p.GridLayout.CanFloorCommentPosY = ConvStringToInt(p.GridLayout.Row_Main_Top) + p.GridLayout.CanFloorWindowHeight + ConvStringToInt(p.GridLayout.Row_Main_Bottom);
+                        p.GridLayout.CanFloorCommentPosX = ConvStringToInt(p.GridLayout.Col_Comment_Left);
+
+                        p.HasFbt = true;
+                    }
+
+                    p.GridLayout.CanArrowLeftHeight = ConvStringToInt(p.GridLayout.Row_Main);
+                    p.GridLayout.CanArrowLeftWidth = ConvStringToInt(p.GridLayout.Col_Main_Left);
+                    p.GridLayout.CanArrowLeftPosY = 0;
+                    p.GridLayout.CanArrowLeftPosX = 0;
+
+                    p.GridLayout.CanArrowRightHeight = ConvStringToInt(p.GridLayout.Row_Main);
+                    // The right arrow takes whatever width the left arrow and floor window leave
+                    // over.
+                    p.GridLayout.CanArrowRightWidth = p.Width - (p.GridLayout.CanArrowLeftWidth + p.GridLayout.CanFloorWindowWidth);
+                    p.GridLayout.CanArrowRightPosY = 0;
+                    p.GridLayout.CanArrowRightPosX = p.Width - p.GridLayout.CanArrowLeftWidth;
+
+                    p.GridLayout.UcEventFullViewTextTbHeight = ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventFullViewTextTbWidth = p.Width - 50;
+                    p.GridLayout.UcEventFullViewTextTbPosY = p.Height - ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventFullViewTextTbPosX = 50;
+
+                    p.GridLayout.UcEventFullViewTextImgHeight = p.Height - ConvStringToInt(p.GridLayout.Row_Special);
+                    p.GridLayout.UcEventFullViewTextImgWidth = p.Width;
+                    p.GridLayout.UcEventFullViewTextImgPosY = 0;
+                    p.GridLayout.UcEventFullViewTextImgPosX = 0;
+
+                    if (p.HasDestCalls)
+                    {
+                        p.GridLayout.CanDestCallBoxHeight = ConvStringToInt(p.GridLayout.Row_DestFloor);
+                        p.GridLayout.CanDestCallBoxWidth = 320;
+                        p.GridLayout.CanDestCallBoxPosX = 0;
+                        p.GridLayout.CanDestCallBoxPosY = ConvStringToInt(p.GridLayout.Row_Main);
+
+                        p.GridLayout.CanDestCallViewHeight = ConvStringToInt(p.GridLayout.Row_DestFloor_Middle);
+                        p.GridLayout.CanDestCallViewWidth = ConvStringToInt(p.GridLayout.Col_DestFloor_Middle);
+                        p.GridLayout.CanDestCallViewPosX = ConvStringToInt(p.GridLayout.Col_DestFloor_Left);
+                        p.GridLayout.CanDestCallViewPosY = ConvStringToInt(p.GridLayout.Row_DestFloor) - ConvStringToInt(p.GridLayout.Row_DestFloor_Middle);
+                    }
+
+                    p.DateTimeProp.Time_FixMarginLeft = p.DateTimeProp.Date_FixMarginLeft + 340;
+                }
+                // This parse is not guarded, so a VersionInfo that is not a number after removing
+                // dots makes the whole load throw.
+                int versionnumber2 = Convert.ToInt32(p.VersionInfo.Replace(".", ""));
+                // Only files strictly between 2016 and 2029 that are not for the EazTft or
+                // EazTft45 targets are adjusted here.
+                if ( (versionnumber2 < 2029) && (versionnumber2 > 2016) && ((!p.HasEazTft) && (!p.HasEazTft45)))
+                {
+                    for (int i = 0; i < p.EBT.Count; i++)
+                    {
+                        if ((p.EBT[i].Id == 18) && p.EBT[i].TopPosition) // 18 PleaseSpeak
+                        {
+                            p.EBT[i].TopPosition = false; // ohne Bildungssupport
+                        }
+                        if ((p.EBT[i].Id == 19) && p.EBT[i].TopPosition) // 19 Please Wait
+                        {
+                            p.EBT[i].TopPosition = false; // ohne Bildungssupport
+                        }
+                    }
+                    if (p.HasEazTft110)
+                    {
+                        p.GridLayout.CanBSHeight = 200;
+                        p.GridLayout.CanBSWidth = 200;
+                        p.GridLayout.CanBWHeight = 200;
+                        p.GridLayout.CanBWWidth = 200;
+                        // A landscape screen places the two boxes side by side on one row; a
+                        // portrait screen stacks them lower and further in.
+                        if (p.Height < p.Width)
+                        {
+                            p.GridLayout.CanBSPosY = 40;
+                            p.GridLayout.CanBSPosX = 200;
+                            p.GridLayout.CanBWPosY = 40;
+                            p.GridLayout.CanBWPosX = 400;
+                        }
+                        else
+                        {
+                            p.GridLayout.CanBSPosY = 200;
+                            p.GridLayout.CanBSPosX = 40;
+                            p.GridLayout.CanBWPosY = 200;
+                            p.GridLayout.CanBWPosX = 240;
+                        }
+                    }
+                    if (p.HasEazTft210)
+                    {
+                        p.GridLayout.CanBSHeight = 200;
+                        p.GridLayout.CanBSWidth = 200;
+                        p.GridLayout.CanBWHeight = 200;
+                        p.GridLayout.CanBWWidth = 200;
+                        if (p.Height < p.Width)
+                        {
+                            p.GridLayout.CanBSPosY = 100;
+                            p.GridLayout.CanBSPosX = 200;
+                            p.GridLayout.CanBWPosY = 100;
+                            p.GridLayout.CanBWPosX = 400;
+                        }
+                        else
+                        {
+                            p.GridLayout.CanBSPosY = 200;
+                            p.GridLayout.CanBSPosX = 100;
+                            p.GridLayout.CanBWPosY = 200;
+                            p.GridLayout.CanBWPosX = 300;
+                        }
+                    }
+                }
+
+                p.LoadedFromFileName = FileName;
+                // A speed of zero is raised to 1 so that a stored zero never leaves the value at
+                // zero.
+                if (p.GridLayout.SlSpeed == 0)
+                {
+                    p.GridLayout.SlSpeed = 1;
+                }
+
+                // The stream is only closed on this path; an exception earlier in the upgrade
+                // leaves the file open.
+                fileStrmObj.Close();
+
+                p.DestCallProp.BackgroundHeader.StrokeWidth = 0;
+
+                // Embedded image data is written back to disk only when the file is missing, so an
+                // existing image on disk is never overwritten.
+                if (p.BgPictureData != string.Empty && p.BgImage != string.Empty)
+                {
+                    try
+                    {
+                        FileInfo fileInf = new FileInfo(BgImagePath + p.BgImage);
+                        // The image name comes from the project file; the write is only done when
+                        // the resolved path stays inside the configured image folder.
+                        if (!fileInf.Exists && IsInsideFolder(BgImagePath, fileInf.FullName))
+                        {
+                            byte[] strImgData = Convert.FromBase64String(p.BgPictureData);
+                            FileStream fileStreamUpDown = fileInf.OpenWrite();
+                            fileStreamUpDown.Write(strImgData, 0, strImgData.Length);
+                            fileStreamUpDown.Close();
+                        }
+                    }
+                    catch { }
+                }
+
+                foreach (EventBasedText ebt in p.EBT)
+                {
+
+                    if (ebt.ImagePictureData != string.Empty && ebt.Image != string.Empty)
+                    {
+                        try
+                        {
+                            FileInfo fileInf = new FileInfo(EbtImagePath + ebt.Image);
+                            if (!fileInf.Exists && IsInsideFolder(EbtImagePath, fileInf.FullName))
+                            {
+                                byte[] strImgData = Convert.FromBase64String(ebt.ImagePictureData);
+                                FileStream fileStreamUpDown = fileInf.OpenWrite();
+                                fileStreamUpDown.Write(strImgData, 0, strImgData.Length);
+                                fileStreamUpDown.Close();
+                            }
+                        }
+                        catch { }
+                    }
+                    // Older files have no value here: every event is used inside except 13, and
+                    // outside except 8 and 9, matching the defaults for new projects.
+                    if (ebt.UseInside == null)
+                    {
+                        ebt.UseInside = ebt.Id != 13;
+                    }
+                    if (ebt.UseOutside == null)
+                    {
+                        ebt.UseOutside = !(ebt.Id == 8 || ebt.Id == 9);
+                    }
+                }
+
+                bool has_id20 = false;
+                bool has_id14 = false;
+                bool has_id19 = false;
+                bool has_no_LON_Arrow = false;
+                bool has_Emergency_Light = false;
+                // The loop stops at index 1, so entry 0 is never checked or removed; walking
+                // backwards keeps RemoveAt from shifting entries that are still to be visited.
+                for (int j = p.EBT.Count - 1; j > 0; j--)
+                {
+                    int event4ID = p.EBT[j].Id;
+                    switch(event4ID)
+                    {
+                        case  3:
+                        case  4:
+                        case  5:
+                        // Events 3, 4, 5 and 14 are removed from loaded projects.
+                        case 14: // Brandfallsteuerung wird entfernt
+                            {
+                                p.EBT.RemoveAt(j);
+                          break;
+                            }
+                        case 20: // FST-Message im Nachrüstsatz
+                            {
+                                has_id20 = true;
+                              break;
+                            }
+                        case 18: //Please Speak
+                            {
+                                // The flag is named for 14 but records event 18.
+                                has_id14 = true;
+                              break;
+                            }
+                        case 19: //Please Wait
+                            {
+                                has_id19 = true;
+                              break;
+                            }
+                        case 22: //Emergency Light
+                            {
+                                has_Emergency_Light = true;
+                                break;
+                            }
+                        case 25: //No-LON Arrow
+                            {
+                                has_no_LON_Arrow = true;
+                                break;
+                            }
+                    }
+                }
+                // On an 800-wide base the default font sizes are scaled by 2.5, so 30 becomes 75
+                // and 25 becomes 62.5.
+                double vBase = Base_Width == 800 ? 2.5 : 1;
+                if (!has_id20)
+                {
+                    p.EBT.Add(new EventBasedText(20, "FST-Message", "Messagetext (30 Zeichen) ABCDE", "Messagetext (30 Character) ABC", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                    // Adding the missing FST message also renames entry 1 to Service, whatever
+                    // event entry 1 holds.
+                    if (p.EBT.Count >= 2)
+                    {
+                        p.EBT[1].Description = "Service";
+                        p.EBT[1].Text1 = "      Wartung";
+                        p.EBT[1].Text2 = "     Service";
+                    }
+                }
+                if (!has_no_LON_Arrow)
+                {
+                        p.EBT.Add(new EventBasedText(25, "No-LON Arrow", "Messagetext (30 Zeichen) ABCDE", "Messagetext (30 Character) ABC", "WhiteSmoke", "Black", "Arial", 25 * vBase, "", true, true));
+                }
+                if (!has_id14)
+                {
+                    p.EBT.Add(new EventBasedText(18, "Please Speak", "Bitte Sprechen", "Please Speak", "Navy", "WhiteSmoke", "Arial", 25 * vBase, "", true, true));
+                }
+                if (!has_id19)
+                {
+                    p.EBT.Add(new EventBasedText(19, "Please Wait", "Bitte Warten", "Please Wait", "Navy", "WhiteSmoke", "Arial", 25 * vBase, "", true, true));
+                }
+                if (!has_Emergency_Light)
+                {
+                    p.EBT.Add(new EventBasedText(22, "Emergency Light", "Notlicht", "Emergency Light", "Navy", "WhiteSmoke", "Arial", 25 * vBase, "", true, true));
+                }
+
+                //reorder according to Id
+                ObservableCollection<EventBasedText> x = new ObservableCollection<EventBasedText>(p.EBT.OrderBy(ebts => ebts));
+
+                int i4 = 0;
+
+                foreach (EventBasedText b in x)
+                {
+                    // The sorted items are written back by index into the same collection so that
+                    // bindings to p.EBT keep the same instance; sorting relies on EventBasedText
+                    // being comparable.
+                    p.EBT[i4] = x[i4];
+                    i4++;
+                }
+            }
+            else
+            {
+                //New project with default values
+                p = new TEazProject();
+                p.LoadedFromFileName = "";
+                double vBase = Base_Width == 800 ? 2.5 : 1;
+
+                p.DestCallProp.BackgroundHeader.StrokeWidth = 0;
+                p.DestCallProp.BackgroundHeaderText = "         These floors beeing served:";
+                p.DestCallProp.BackgroundHeader.FntSize = 14;
+                p.DestCallProp.BackgroundColor = "PeachPuff";
+                p.DestCallProp.HasBackground = false;
+
+                p.EBT.Clear();
+                p.EBT.Add(new EventBasedText(0, "Normal", "", "", "Transparent", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(1, "Service", "Wartung", "Service", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "exclamation_yellow.png", true, true));
+                p.EBT.Add(new EventBasedText(2, "Emergency-Stop", "Nothalt", "Emergency-Stop", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "exclamation_red.png", true, true));
+                p.EBT.Add(new EventBasedText(6, "Fire", "Feuer", "Fire", "Crimson", "Snow", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(7, "Fire Brigade", "Feuerwehrfahrt", "Fire Brigade", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(8, "Overloaded", "Überlast", "Overloaded", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, false));
+                p.EBT.Add(new EventBasedText(9, "Full-Load", "Voll-Last", "Full Load", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, false));
+                p.EBT.Add(new EventBasedText(10, "Remote-Off", "Fernabschaltung", "Remote-Off", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(11, "Car-Prio", "Innenpriorität", "Car-Priority", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(12, "Landing-Prio", "Aussenpriorität", "Landing-Prio", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                // Landing-Off is the only default that is not used inside; Overloaded and
+                // Full-Load are the only ones not used outside.
+                p.EBT.Add(new EventBasedText(13, "Landing-Off", "Keine Aussenrufe", "No Landing-Calls", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", false, true));
+                p.EBT.Add(new EventBasedText(15, "Evacuation", "Evakuierung", "Evacuation", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(18, "Please Speak", "Bitte Sprechen", "Please Speak", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(19, "Please Wait", "Bitte Warten", "Please Wait", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(20, "FST-Message", "Beispieltext ABCDEFGHIJKLMNOPQ", "Sample-Text ABCDEFGHIJKLMNOPQR", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(22, "Emergency Light", "Notlicht", "Emergency Light", "Khaki", "MidnightBlue", "Arial", 30 * vBase, "", true, true));
+                p.EBT.Add(new EventBasedText(25, "No-LON Arrow", "Beispieltext deutsch", "Sample-Text english", "Khaki", "Yellow", "Arial", 30 * vBase, "", true, true));
+
+                p.FloorTextTxtProps.FntSize = (int)(100 * vBase);
+                p.FloorTextTxtProps.StrokeGradient.Color1 = "Indigo";
+
+                p.FloorComment.StrokeGradient.Color1 = "Indigo";
+                p.FloorComment.FillGradient.Color1 = "Gold";
+                p.FloorComment.StrokeWidth = 1;
+                p.FloorComment.FntSize = (int)(25 * vBase);
+
+                p.ArrowPropUp.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropUp.StrokeWidth = 2;
+
+                p.ArrowPropDn.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropDn.StrokeWidth = 2;
+                p.ArrowPropDn.IsRotated = true;
+
+                p.ArrowPropWf.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropWf.ArrowName = "Arrow5_Up";
+                p.ArrowPropWf.StrokeWidth = 2;
+                p.ArrowPropWf.ArrowPos = TArrowPos.FullArea;
+
+                p.ArrowPropWf_L.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropWf_L.ArrowName = "Arrow5_Up_L";
+                p.ArrowPropWf_L.StrokeWidth = 2;
+                p.ArrowPropWf_L.ArrowPos = TArrowPos.FullArea;
+
+                p.ArrowPropWf_R.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropWf_R.ArrowName = "Arrow5_Up_R";
+                p.ArrowPropWf_R.StrokeWidth = 2;
+                p.ArrowPropWf_R.ArrowPos = TArrowPos.FullArea;
+
+                p.ArrowPropWfUp.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropWfUp.ArrowName = "Arrow5_Up";
+                p.ArrowPropWfUp.StrokeWidth = 2;
+                p.ArrowPropWfUp.ArrowPos = TArrowPos.FullArea;
+
+                p.ArrowPropWfDn.StrokeGradient.Color1 = "Indigo";
+                p.ArrowPropWfDn.ArrowName = "Arrow5_Up";
+                p.ArrowPropWfDn.StrokeWidth = 2;
+                p.ArrowPropWfDn.ArrowPos = TArrowPos.FullArea;
+            }
+
+            // Up and down arrows may never be placed over the full area; this is set for both
+            // loaded and new projects.
+            p.ArrowPropUp.DeniedPositions = new TArrowPos[] { TArrowPos.FullArea };
+            p.ArrowPropDn.DeniedPositions = new TArrowPos[] { TArrowPos.FullArea };
+
+            // The notice is shown once per click of the preview-open button, and the flag is
+            // cleared so later loads stay quiet.
+            if (p.VersionInfo == "0")
+            {
+                //wenn das File von der Vor-Version ist
+                if (btnPreviewOpen_was_clicked)
+                {
+                    MessageBox.Show("Dieses Projekt wurde für die neue Version des EAZ-Designers konvertiert! \nBitte überprüfen Sie das Design!\nSpeichern Sie das Projekt unter einen neuen Namen ab, oder überschreiben Sie das alte Desgn in dem Sie sofort speichern.\nSollten Sie nicht speichern wird diese Projekt beim erneuten Aufruf wieder konvertiert.", "Projekt wurde konvertiert");
+                    btnPreviewOpen_was_clicked = false;
+                }
+            }
+            return p;
+        }
+        /// <summary>
+        /// Appending "_" before taking the directory name makes "C:\img" and "C:\img\" resolve to
+        /// the same root; the trailing separator stops "C:\img2" from matching "C:\img".
+        /// </summary>
+        private static bool IsInsideFolder(string baseFolder, string fullName)
+        {
+            string root = Path.GetDirectoryName(Path.GetFullPath((baseFolder ?? string.Empty) + "_"));
+            string separator = Path.DirectorySeparatorChar.ToString();
+            if (!root.EndsWith(separator)) root += separator;
+            return fullName.StartsWith(root, StringComparison.OrdinalIgnoreCase);
+        }
+        /// <summary>
+        /// p.EBT must not be empty, since its first entry is read without a check.
+        /// </summary>
+        public static void SetEazProjectCurrentState(TEazProject p, string UILanguage)
+        {
+            //Current States
+            p.State.CurrentArrow = p.ArrowPropUp;//arrow when opening project
+            p.State.CurrentEbt = p.EBT[0];
+            if (p.FBT.Count > 0) p.State.CurrentCommentText = p.FBT[0].Text;
+
+            // Sample floor labels for the preview follow the UI language: "E" and "G" in German,
+            // "G" and "F" otherwise.
+            p.State.CurrentFloorText1 = UILanguage == "de" ? "E" : "G";
+            p.State.CurrentFloorText2 = UILanguage == "de" ? "G" : "F";
+        }
+        public static string VersionNumber()
+        {
+            return Assembly.GetExecutingAssembly().GetName().Version.ToString();
+        }
+        private void AutoUpdate()
+        {
+            CultureInfo cinf = Thread.CurrentThread.CurrentCulture;
+            // The culture is switched to German for the update check and restored afterwards; if
+            // the check throws, it is not restored.
+            Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+            SelfUpdate sUpdate = new SelfUpdate();
+            if (UILanguage == "de")
+            {
+                sUpdate.Lang = preBeta.AppDater.DataTypes.Language.German;
+            }
+            else
+            {
+                sUpdate.Lang = preBeta.AppDater.DataTypes.Language.English;
+            }
+            sUpdate.UpdateWebSite = AutoUpdateUrl;
+            sUpdate.Config.VersionNumber = VersionNumber();
+
+            UpdateCheckResult result = sUpdate.Check();
+
+            if (result.Result == ResultType.NewVersionDetected)
+            {
+                sUpdate.DeletePreviousVersion = true;
+                string strMsg;
+                if (UILanguage == "de")
+                {
+                    strMsg = "Update verfügbar\r\nNeue Version: " + result.NewVersion + "\r\nBeschreibung: " + result.Description + "\r\n\r\nMöchten Sie das Update durchführen ?";
+                }
+                else
+                {
+                    strMsg = "Update available\r\nNew Version : " + result.NewVersion + "\r\nDescription : " + result.Description + "\r\n\r\nDo you want to update now ?";
+                }
+
+                if (MessageBox.Show(this,
+                     strMsg, "Information", MessageBoxButton.YesNo, MessageBoxImage.Information) == MessageBoxResult.Yes)
+                {
+                    sUpdate.DeletePreviousVersion = true;
+
+                    sUpdate.DoUpdate();
+                    // The application shuts down straight after starting the update.
+                    Application.Current.Shutdown();
+                }
+            }
+            Thread.CurrentThread.CurrentCulture = cinf;
+        }
+        public void ReadProgramIniSettings()
+        {
+            string CurrentFilename = "";
+            try
+            {
+                // Each setting is applied only when present and non-empty, so a missing ini file
+                // or key keeps the existing defaults; any error is ignored.
+                Ini.IniFile ini = new Ini.IniFile(ExePath + "IxleTec.ini");
+                CurrentFilename = ini.IniReadValue("PATH", "PROJECTPATH");
+                if (CurrentFilename != string.Empty)
+                {
+                    if (!CurrentFilename.EndsWith("\\")) CurrentFilename = CurrentFilename + "\\";
+                    ProjectPath = CurrentFilename;
+                    // ProjectPrevBase is the project path without its trailing backslash.
+                    ProjectPrevBase = CurrentFilename.Substring(0, CurrentFilename.Length-1);
+                }
+                CurrentFilename = ini.IniReadValue("PATH", "EVENT_IMAGES");
+                if (CurrentFilename != string.Empty)
+                {
+                    if (!CurrentFilename.EndsWith("\\")) CurrentFilename = CurrentFilename + "\\";
+                    EbtImagePath = CurrentFilename;
+                }
+                CurrentFilename = ini.IniReadValue("PATH", "BG_IMAGES");
+                if (CurrentFilename != string.Empty)
+                {
+                    if (!CurrentFilename.EndsWith("\\")) CurrentFilename = CurrentFilename + "\\";
+                    BgImagePath = CurrentFilename;
+                }
+
+                CurrentFilename = ini.IniReadValue("AUTOUPDATE", "URL");
+                if (CurrentFilename != string.Empty)
+                {
+                    AutoUpdateUrl = CurrentFilename;
+                }
+            }
+            catch { }
+        }
+        public void SetLanguageDictionary(string sprache, string spracheEMF)
+        {
+            dictDE = new ResourceDictionary();
+            dictEN = new ResourceDictionary();
+            dictDE.Source =
+            new Uri("..\\Resources\\DictionaryDE.xaml", UriKind.Relative);
+            dictEN.Source =
+            new Uri("..\\Resources\\DictionaryEN.xaml", UriKind.Relative);
+
+            dictDEEMF = new ResourceDictionary();
+            dictENEMF = new ResourceDictionary();
+            dictDEEMF.Source =
+            new Uri("..\\Resources\\DictionaryEMFunctionsDE.xaml", UriKind.Relative);
+            dictENEMF.Source =
+            new Uri("..\\Resources\\DictionaryEMFunctionsEN.xaml", UriKind.Relative);
+
+            // Any language other than "en-EN" falls back to German.
+            switch (sprache)
+            {
+                case "en-EN":
+                    dict = dictEN;
+                    break;
+                case "de-DE":
+                    dict = dictDE;
+                    break;
+                default:
+                    dict = dictDE;
+                    break;
+            }
+            // The safety advice is set as a primary line with its other-language counterpart; an
+            // unknown language only selects the German dictionary and leaves the existing advice
+            // unchanged.
+            switch (spracheEMF)
+            {
+                case "en-EN":
+                    dictEMF = dictENEMF;
+                    eazProject.SecurityAdvice_1 = "keep calm";
+                    eazProject.SecurityAdvice_1a = "Bitte Ruhe bewahren";
+                    eazProject.SecurityAdvice_2 = "push alarm Button for 3 secs.";
+                    eazProject.SecurityAdvice_2a = "Notruftaste mind. 3 Sekunden drücken";
+                    break;
+                case "de-DE":
+                    dictEMF = dictDEEMF;
+                    eazProject.SecurityAdvice_1 = "Bitte Ruhe bewahren";
+                    eazProject.SecurityAdvice_1a = "keep calm";
+                    eazProject.SecurityAdvice_2 = "Notruftaste mind. 3 Sekunden drücken";
+                    eazProject.SecurityAdvice_2a = "push alarm Button for 3 secs.";
+                    break;
+                default:
+                    dictEMF = dictDEEMF;
+                    break;
+            }
+            try
+            {
+                // The old dictionaries are cleared first so that resources from the previous
+                // language do not stay merged alongside the new ones.
+                this.Resources.MergedDictionaries.Clear();
+                this.Resources.MergedDictionaries.Add(dict);
+                this.Resources.MergedDictionaries.Add(dictEMF);
+            }
+            catch { }
+        }
+        #endregion
+    }
+}
