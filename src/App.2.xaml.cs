@@ -196,10 +196,10 @@ namespace IxleTec
                 // A leading null gives a nullable enum an entry for "no value".
                 if (actualEnumType != _enumType)
                     strArray.Add(null);
-                foreach (Object val in Enum.GetValues(_enumType))
+                foreach (Object val in Enum.GetValues(actualEnumType))
                 {
                     string nm = val.ToString();
-                    object[] attrib = _enumType.GetField(nm).GetCustomAttributes(typeof(DescriptionAttribute), false);
+                    object[] attrib = actualEnumType.GetField(nm).GetCustomAttributes(typeof(DescriptionAttribute), false);
                     // The first DescriptionAttribute text replaces the member name when present.
                     if (attrib != null && attrib.Length > 0)
                         nm = ((DescriptionAttribute)(attrib[0])).Description;

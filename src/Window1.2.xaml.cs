@@ -8,7 +8,6 @@ using drawing = System.Drawing;
 using IxleTec.Entities;
 using IxleTec.UserControls;
 using RootLibrary.WPF.Localization;
-using IxleTec.EtaViewTFT;
 
 
 

@@ -9,6 +9,7 @@ using System.Windows.Controls;
 using System.Xml.Serialization;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Globalization;
 using System.Threading;
@@ -18,8 +19,6 @@ using Drawing = System.Drawing;
 
 using System.Windows.Interop;
 using System.Windows.Threading;
-
-using LocalizeExtension;
 
 using IxleTec.Entities;
 
@@ -31,6 +30,114 @@ namespace IxleTec
 {
     public partial class Window1 : Window
     {
+        #region fields
+        /// <summary>
+        /// The project shown and edited in the window; every control binds to it.
+        /// </summary>
+        public static TEazProject eazProject;
+        /// <summary>
+        /// Second name for the current project, kept for the preview code that reads it.
+        /// </summary>
+        public static TEazProject weltadexProject
+        {
+            get { return eazProject; }
+        }
+        public static string UILanguage = "de";
+        /// <summary>
+        /// Size of the current display type, horizontal; vertical swaps width and height.
+        /// </summary>
+        public static int Base_Width = 320;
+        public static int Base_Height = 240;
+        public static string ExePath = AppDomain.CurrentDomain.BaseDirectory;
+        public static string BgImagePath = ExePath + "BgImages\\";
+        public static string EbtImagePath = ExePath + "EventImages\\";
+        public string ProjectPath = ExePath + "Projects\\";
+        public string ProjectPrevBase = ExePath + "Projects";
+        public string AutoUpdateUrl = "";
+        public static GradientPropsStore GPStore = new GradientPropsStore();
+        /// <summary>
+        /// Names of the fonts installed on this computer.
+        /// </summary>
+        public static List<string> XPFonts = new List<string>();
+        public static bool animationstate3or4 = false;
+        public static bool btnPreviewOpen_was_clicked = false;
+
+        public delegate void FuncDelegate(string TftKey);
+        /// <summary>
+        /// Called by TFTSizeDialog with the key of the chosen display type and orientation.
+        /// </summary>
+        public static FuncDelegate SetTypeAndOrientationDelegate;
+
+        private ResourceDictionary dictDE, dictEN, dictDEEMF, dictENEMF, dict, dictEMF;
+        #endregion
+
+        #region constructor
+        public Window1()
+        {
+            ReadProgramIniSettings();
+            UILanguage = Properties.Settings.Default.UILanguage;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(UILanguage);
+            XPFonts.AddRange(System.Windows.Media.Fonts.SystemFontFamilies.Select(f => f.Source));
+            SetTypeAndOrientationDelegate = SetTypeAndOrientation;
+            // The project exists before the controls, as their handlers already run while they load.
+            eazProject = EazProject_LoadFromFile(ExePath + "default_TFT_Hor.xml");
+            SetEazProjectCurrentState(eazProject, UILanguage);
+            InitializeComponent();
+            SetTypeAndOrientation("default_TFT_Hor");
+            SetLanguageDictionary(UILanguage == "en" ? "en-EN" : "de-DE", UILanguage == "en" ? "en-EN" : "de-DE");
+        }
+
+        /// <summary>
+        /// Makes p the current project: the window and the preview show it, and the display type and
+        /// orientation buttons follow its flags and size.
+        /// </summary>
+        public void SetCurrentProject(TEazProject p)
+        {
+            Base_Width = (p.HasEazTft110 || p.HasEazTft210) ? 800 : 320;
+            Base_Height = p.HasEazTft110 ? 480 : (p.HasEazTft210 ? 600 : 240);
+            eazProject = p;
+            SetEazProjectCurrentState(p, UILanguage);
+            this.DataContext = p;
+            MainTFT.DataContext = p;
+            rbDisplayResBig.IsChecked = p.HasEazTft110;
+            rbDisplayRes45.IsChecked = p.HasEazTft45;
+            rbDisplayRes210.IsChecked = p.HasEazTft210;
+            rbDisplayResSmall.IsChecked = !(p.HasEazTft110 || p.HasEazTft45 || p.HasEazTft210);
+            rbHorizontal.IsChecked = p.Width >= p.Height;
+            rbVertical.IsChecked = p.Width < p.Height;
+            SetOrientationInEmFunc();
+        }
+
+        /// <summary>
+        /// New project from the template ExePath + TftKey + ".xml" (defaults when there is none), with
+        /// the type and size the key names.
+        /// </summary>
+        public void SetTypeAndOrientation(string TftKey)
+        {
+            Base_Width = (TftKey.Contains("_110_") || TftKey.Contains("_210_")) ? 800 : 320;
+            Base_Height = TftKey.Contains("_110_") ? 480 : (TftKey.Contains("_210_") ? 600 : 240);
+            TEazProject p = EazProject_LoadFromFile(ExePath + TftKey + ".xml");
+            p.LoadedFromFileName = "";
+            p.HasEazTft = TftKey.StartsWith("default_TFT_Hor") || TftKey.StartsWith("default_TFT_Ver");
+            p.HasEazTft110 = TftKey.Contains("_110_");
+            p.HasEazTft45 = TftKey.Contains("_45_");
+            p.HasEazTft210 = TftKey.Contains("_210_");
+            p.Width = TftKey.EndsWith("_Ver") ? Base_Height : Base_Width;
+            p.Height = TftKey.EndsWith("_Ver") ? Base_Width : Base_Height;
+            SetCurrentProject(p);
+        }
+
+        /// <summary>
+        /// Old project files stored grid rows and columns as text; anything that is not a number counts
+        /// as 0.
+        /// </summary>
+        public static int ConvStringToInt(string value)
+        {
+            double d;
+            return double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out d) ? (int)d : 0;
+        }
+        #endregion
+
         #region methods
         public static TEazProject EazProject_LoadFromFile(string FileName)
         {
@@ -626,6 +733,316 @@ namespace IxleTec
                 this.Resources.MergedDictionaries.Add(dictEMF);
             }
             catch { }
+        }
+        #endregion
+
+        #region Start und Sprache
+        private void Window_1_Loaded(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void cbUILanguage_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Projekt neu, öffnen, speichern
+        private void btnNewProject_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnOpenProject_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnSaveProject_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnSave_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Vorschau
+        private void comboPreviewPaths_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void _btnSelectProjectPath_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void cbPreviewSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void btnRefreshPreview_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnPreviewOpen_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Anzeige: Typ, Ausrichtung, Größe, Layout
+        private void rBSize_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void rbDisplayRes_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void rbHorizontal_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void rbHorizontal_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void rbVertical_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void rbVertical_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbArrowLeftShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbArrowRightShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbWfArrowShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbFloorShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbFloorTextShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbDestCallBoxShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbEventBasedTextShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbEventEBTShowLayoutPic_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbEventEBTShowLayoutText_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbSlideShowShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbBWShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbBSShowLayout_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Etagentexte, Zielrufe
+        private void tbFloorText1_TextChanged(object sender, TextChangedEventArgs e)
+        {
+        }
+
+        private void sliderTxt_OftenUsed_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+        }
+
+        private void sliderTxt_AZ_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+        }
+
+        private void cbFloorBasedTexts_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void dgFBT_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void dgFBT_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
+        {
+        }
+
+        private void cbDestCalls_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void tbDestBgHeader_TextChanged(object sender, TextChangedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Pfeile
+        private void rbSelectedArrow_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void rbArrow_Checked(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbAnimation_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void btnSetCustomArrow_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void AddLogo(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnAnimateStartSliderTest_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnAnimateStartSliderTest2_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnAnimateStartSliderTest3_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void sliderTest_GotFocus(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void sliderTest2_GotFocus(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void sliderTest3_GotFocus(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void sliderTest3_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+        }
+        #endregion
+
+        #region Ereignistexte
+        private void _cbEventBasedText_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void dgEBT_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void sliderEBT_TextSelector_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
+        {
+        }
+
+        private void EBTContextMenu_MenuOpening(object sender, ContextMenuEventArgs e)
+        {
+        }
+
+        private void dgEBTSelectAll_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void dgEBTCopyAttributes_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnEbtPopupOK_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnEbtPopupCancel_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void comboDateTimeFormat_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+        }
+
+        private void btSetShadowDefaults_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btSetMiscEffectsDefault_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Diashow, Textboxen, Logos, Hintergrund
+        private void _btnAddTextBox_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _btnAddLogo_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _btnAddTextBoxSl_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _btnAddSlide_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _btnRemoveSlide_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbTbBorder_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbImgBorder_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbTbSlBorder_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void _cbImgSlBorder_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnLoadBackgroundImage_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnClearBackgroundImage_Click(object sender, RoutedEventArgs e)
+        {
+        }
+        #endregion
+
+        #region Ausgabe und SD-Karte
+        private void btnCreateOutput_Click(object sender, RoutedEventArgs e)
+        {
+        }
+
+        private void btnFormatSD_Click(object sender, RoutedEventArgs e)
+        {
         }
         #endregion
     }

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
-using nortaVio.EazObjects;
-using IxleTec.Translation;
 
 namespace IxleTec.UserControls
 {

@@ -2,9 +2,6 @@ using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using IxleTec.EazProject;
-using IxleTec.Translation;
-using nortaVio.EazObjects;
 
 namespace IxleTec.UserControls
 {

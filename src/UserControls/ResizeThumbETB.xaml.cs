@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls.Primitives;
 using System.Windows.Controls;
-using IxleTec.EazProject;
 
 
 namespace IxleTec.UserControls
