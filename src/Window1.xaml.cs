@@ -739,10 +739,22 @@ namespace IxleTec
         #region Start und Sprache
         private void Window_1_Loaded(object sender, RoutedEventArgs e)
         {
+            ((App)Application.Current).splash.Close();
+            if (AutoUpdateUrl != string.Empty)
+            {
+                AutoUpdate();
+            }
         }
 
+        /// <summary>
+        /// The setting follows the combo box through its binding; texts in code follow the UI culture.
+        /// </summary>
         private void cbUILanguage_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            UILanguage = (string)cbUILanguage.SelectedValue;
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(UILanguage);
+            string sprache = UILanguage == "en" ? "en-EN" : "de-DE";
+            SetLanguageDictionary(sprache, sprache);
         }
         #endregion
 
