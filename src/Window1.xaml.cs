@@ -759,20 +759,80 @@ namespace IxleTec
         #endregion
 
         #region Projekt neu, öffnen, speichern
+        /// <summary>
+        /// The dialog hands the chosen type and orientation to SetTypeAndOrientation.
+        /// </summary>
         private void btnNewProject_Click(object sender, RoutedEventArgs e)
         {
+            TFTSizeDialog tftSizeDialog = new TFTSizeDialog();
+            tftSizeDialog.Owner = this;
+            tftSizeDialog.ShowDialog();
         }
 
         private void btnOpenProject_Click(object sender, RoutedEventArgs e)
         {
+            WinForms.OpenFileDialog openFileDialog = new WinForms.OpenFileDialog();
+            openFileDialog.InitialDirectory = ProjectPath;
+            openFileDialog.Filter = "Projekt (*.xml)|*.xml";
+            if (openFileDialog.ShowDialog() == WinForms.DialogResult.OK)
+            {
+                SetCurrentProject(EazProject_LoadFromFile(openFileDialog.FileName));
+            }
         }
 
+        /// <summary>
+        /// Speichern unter
+        /// </summary>
         private void btnSaveProject_Click(object sender, RoutedEventArgs e)
         {
+            WinForms.SaveFileDialog saveFileDialog = new WinForms.SaveFileDialog();
+            saveFileDialog.InitialDirectory = ProjectPath;
+            saveFileDialog.Filter = "Projekt (*.xml)|*.xml";
+            if (saveFileDialog.ShowDialog() == WinForms.DialogResult.OK)
+            {
+                EazProject_SaveToFile(eazProject, saveFileDialog.FileName);
+            }
         }
 
+        /// <summary>
+        /// A project that has no file yet is saved as a new one.
+        /// </summary>
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
+            if (eazProject.LoadedFromFileName == string.Empty)
+            {
+                btnSaveProject_Click(sender, e);
+            }
+            else
+            {
+                EazProject_SaveToFile(eazProject, eazProject.LoadedFromFileName);
+            }
+        }
+
+        /// <summary>
+        /// The pictures the project names go into the file as Base64, so that EazProject_LoadFromFile
+        /// can write them back on a computer that lacks them.
+        /// </summary>
+        public static void EazProject_SaveToFile(TEazProject p, string FileName)
+        {
+            p.VersionInfo = VersionNumber();
+            if (File.Exists(BgImagePath + p.BgImage))
+            {
+                p.BgPictureData = Convert.ToBase64String(File.ReadAllBytes(BgImagePath + p.BgImage));
+            }
+            foreach (EventBasedText ebt in p.EBT)
+            {
+                if (File.Exists(EbtImagePath + ebt.Image))
+                {
+                    ebt.ImagePictureData = Convert.ToBase64String(File.ReadAllBytes(EbtImagePath + ebt.Image));
+                }
+            }
+            XmlSerializer xmlDataSerializationObj = new XmlSerializer(typeof(TEazProject));
+            using (FileStream fileStrmObj = new FileStream(FileName, FileMode.Create))
+            {
+                xmlDataSerializationObj.Serialize(fileStrmObj, p);
+            }
+            p.LoadedFromFileName = FileName;
         }
         #endregion
 
