@@ -52,6 +52,10 @@ namespace IxleTec
         public static string BgImagePath = ExePath + "BgImages\\";
         public static string EbtImagePath = ExePath + "EventImages\\";
         public string ProjectPath = ExePath + "Projects\\";
+        /// <summary>
+        /// The project files of ProjectPath, shown in lbPreview; FillPreview reloads them.
+        /// </summary>
+        public ProjectItems PreviewItems { get; } = new ProjectItems();
         public string ProjectPrevBase = ExePath + "Projects";
         public string AutoUpdateUrl = "";
         public static GradientPropsStore GPStore = new GradientPropsStore();
@@ -75,6 +79,11 @@ namespace IxleTec
         public Window1()
         {
             ReadProgramIniSettings();
+            // The folders are needed from the start: the preview lists ProjectPath, pictures are copied
+            // into the image folders.
+            Directory.CreateDirectory(ProjectPath);
+            Directory.CreateDirectory(EbtImagePath);
+            Directory.CreateDirectory(BgImagePath);
             UILanguage = Properties.Settings.Default.UILanguage;
             Thread.CurrentThread.CurrentUICulture = new CultureInfo(UILanguage);
             XPFonts.AddRange(System.Windows.Media.Fonts.SystemFontFamilies.Select(f => f.Source));
@@ -744,6 +753,7 @@ namespace IxleTec
             {
                 AutoUpdate();
             }
+            FillPreview();
         }
 
         /// <summary>
@@ -837,24 +847,64 @@ namespace IxleTec
         #endregion
 
         #region Vorschau
+        /// <summary>
+        /// Shows ProjectPath and reloads the preview list from it; assigning the path to PreviewItems
+        /// again is the reload. The Collection does not notify lbPreview, hence the Refresh.
+        /// </summary>
+        private void FillPreview()
+        {
+            tbProjectPath.Text = ProjectPath;
+            PreviewItems.ProjectPath = ProjectPath;
+            lbPreview.Items.Refresh();
+        }
+
         private void comboPreviewPaths_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            ProjectPath = (string)comboPreviewPaths.SelectedItem;
+            FillPreview();
         }
 
         private void _btnSelectProjectPath_Click(object sender, RoutedEventArgs e)
         {
+            WinForms.FolderBrowserDialog dlg = new WinForms.FolderBrowserDialog();
+            dlg.SelectedPath = ProjectPath;
+            if (dlg.ShowDialog() == WinForms.DialogResult.OK)
+            {
+                string path = dlg.SelectedPath;
+                if (!path.EndsWith("\\")) path = path + "\\";
+                ProjectPath = path;
+                if (!comboPreviewPaths.Items.Contains(path)) comboPreviewPaths.Items.Add(path);
+                FillPreview();
+            }
         }
 
+        /// <summary>
+        /// The binding has already written the chosen size to the previewsize setting. It also selects
+        /// the stored size while the window is built; the list is first filled in Window_1_Loaded.
+        /// </summary>
         private void cbPreviewSize_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (IsLoaded) FillPreview();
         }
 
         private void btnRefreshPreview_Click(object sender, RoutedEventArgs e)
         {
+            FillPreview();
         }
 
+        /// <summary>
+        /// Opens the file of the item whose button was clicked; the flag lets the load show its
+        /// conversion notice for a file of the previous version, and is cleared after the load so
+        /// that later loads stay quiet.
+        /// </summary>
         private void btnPreviewOpen_Click(object sender, RoutedEventArgs e)
         {
+            TEazProject item = (TEazProject)((FrameworkElement)sender).DataContext;
+            btnPreviewOpen_was_clicked = true;
+            TEazProject p = EazProject_LoadFromFile(ProjectPath + item.LoadedFromFileName);
+            btnPreviewOpen_was_clicked = false;
+            SetCurrentProject(p);
+            TabItemDisplay.IsSelected = true;
         }
         #endregion
 
