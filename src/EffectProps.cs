@@ -5,10 +5,24 @@ namespace IxleTec
     #region Public Classes
 
     /// <summary>
-    /// Drop shadow settings of a project. No member is read yet.
+    /// Drop shadow settings of a project; a new object holds the defaults.
     /// </summary>
     public class ShadowProps : INotifyPropertyChanged
     {
+        #region Props
+
+        /// <summary>
+        /// Colour name as in Colors, chosen in cbShadowColors.
+        /// </summary>
+        private string _Color = "Black";
+        public string Color
+        {
+            get { return _Color; }
+            set { _Color = value; OnPropertyChanged(new PropertyChangedEventArgs("Color")); }
+        }
+
+        #endregion
+
         #region event handling
 
         public event PropertyChangedEventHandler PropertyChanged;

@@ -37,6 +37,17 @@ namespace IxleTec
             set { _CurrentEbt = value; OnPropertyChanged("CurrentEbt"); }
         }
 
+        private int _CurrentEbtTextPart;
+        /// <summary>
+        /// Part of CurrentEbt the preview shows, set by sliderEBT_TextSelector: the index
+        /// EbtSubStringConverter takes as its second value (0 and 1 the parts of Text1, 2 on those of Text2).
+        /// </summary>
+        public int CurrentEbtTextPart
+        {
+            get { return _CurrentEbtTextPart; }
+            set { _CurrentEbtTextPart = value; OnPropertyChanged("CurrentEbtTextPart"); }
+        }
+
         private string _CurrentCommentText = "";
         public string CurrentCommentText
         {

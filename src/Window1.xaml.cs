@@ -1069,46 +1069,95 @@ namespace IxleTec
         #region Ereignistexte
         private void _cbEventBasedText_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.HasEventBox = _cbEventBasedText.IsChecked == true ? true : false;
         }
 
+        /// <summary>
+        /// The first selected row is the one the preview shows. The selection empties when another
+        /// project's list comes in; CurrentEbt then keeps the row SetEazProjectCurrentState chose.
+        /// </summary>
         private void dgEBT_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            if (dgEBT.SelectedItem != null)
+            {
+                eazProject.State.CurrentEbt = (EventBasedText)dgEBT.SelectedItem;
+            }
         }
 
         private void sliderEBT_TextSelector_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
+            eazProject.State.CurrentEbtTextPart = (int)e.NewValue;
         }
 
         private void EBTContextMenu_MenuOpening(object sender, ContextMenuEventArgs e)
         {
+            dgEBTSelectAll.IsEnabled = dgEBT.SelectedItems.Count > 0;
+            dgEBTCopyAttributes.IsEnabled = dgEBT.SelectedItems.Count > 0;
         }
 
         private void dgEBTSelectAll_Click(object sender, RoutedEventArgs e)
         {
+            dgEBT.SelectAll();
         }
 
         private void dgEBTCopyAttributes_Click(object sender, RoutedEventArgs e)
         {
+            ebtPopup.IsOpen = true;
         }
 
+        /// <summary>
+        /// Copies each ticked attribute of the current row to every other selected row. Font takes
+        /// the font name and weight; Image takes the file name, whose picture data is read again on saving.
+        /// </summary>
         private void btnEbtPopupOK_Click(object sender, RoutedEventArgs e)
         {
+            EventBasedText source = eazProject.State.CurrentEbt;
+            foreach (EventBasedText ebt in dgEBT.SelectedItems)
+            {
+                if (ebt == source) continue;
+                if (cbEBTPopup_BackgroundColor.IsChecked == true) ebt.BgColor = source.BgColor;
+                if (cbEBTPopup_TextColor.IsChecked == true) ebt.FgColor = source.FgColor;
+                if (cbEBTPopup_Font.IsChecked == true)
+                {
+                    ebt.FntName = source.FntName;
+                    ebt.FntWeight = source.FntWeight;
+                }
+                if (cbEBTPopup_FontSize.IsChecked == true) ebt.FntSize = source.FntSize;
+                if (cbEBTPopup_TextColumn.IsChecked == true) ebt.TextColumn = source.TextColumn;
+                if (cbEBTPopup_ImageColumn.IsChecked == true) ebt.ImageColumn = source.ImageColumn;
+                if (cbEBTPopup_Image.IsChecked == true) ebt.Image = source.Image;
+                if (cbEBTPopup_ImageMargin.IsChecked == true) ebt.ImageMargin = source.ImageMargin;
+                if (cbEBTPopup_ImageShadow.IsChecked == true) ebt.ImageHasShadow = source.ImageHasShadow;
+                if (cbEBTPopup_ImageTop.IsChecked == true) ebt.TopPosition = source.TopPosition;
+                if (cbEBTPopup_ImageStretch.IsChecked == true) ebt.ImageStretch = source.ImageStretch;
+            }
+            ebtPopup.IsOpen = false;
         }
 
         private void btnEbtPopupCancel_Click(object sender, RoutedEventArgs e)
         {
+            ebtPopup.IsOpen = false;
         }
 
         private void comboDateTimeFormat_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            eazProject.DateTimeProp.Format = (TDateTimeFormat)comboDateTimeFormat.SelectedItem;
         }
 
+        /// <summary>
+        /// The Shadow setter tells no binding, so cbShadowColors is made to read the new object.
+        /// </summary>
         private void btSetShadowDefaults_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.Shadow = new ShadowProps();
+            cbShadowColors.GetBindingExpression(ComboBox.SelectedValueProperty).UpdateTarget();
         }
 
         private void btSetMiscEffectsDefault_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.Bevel = new BevelProps();
+            eazProject.GradientNoiseDepth = 0.02;
+            eazProject.BgBrightness = 0;
         }
         #endregion
 
