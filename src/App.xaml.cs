@@ -16,7 +16,7 @@ namespace IxleTec
         /// Built by plain concatenation, so it relies on GetTempPath returning a path that already
         /// ends with a separator.
         /// </summary>
-        private string CardTemplateDesignerPath = Path.GetTempPath() + "IxleTec\\card_template\\designer\\";
+        public string CardTemplateDesignerPath = Path.GetTempPath() + "IxleTec\\card_template\\designer\\";
 
         private void Application_Startup(object sender, StartupEventArgs e)
         {

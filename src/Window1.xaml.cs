@@ -21,6 +21,7 @@ using System.Windows.Interop;
 using System.Windows.Threading;
 
 using IxleTec.Entities;
+using RootLibrary.WPF.Localization;
 
 using preBeta.AppDater;
 using preBeta.AppDater.DataTypes;
@@ -1208,12 +1209,89 @@ namespace IxleTec
         #endregion
 
         #region Ausgabe und SD-Karte
+        /// <summary>
+        /// The output folder is emptied and gets the project as "project.xml" with the pictures it
+        /// names; its files are then copied to the root of the removable drive. The file the project
+        /// is saved to by btnSave stays the same.
+        /// </summary>
         private void btnCreateOutput_Click(object sender, RoutedEventArgs e)
         {
+            string path = ((App)Application.Current).CardTemplateDesignerPath;
+            Directory.CreateDirectory(path);
+            Helper.SDCard.EmptyFolder(path);
+
+            string loadedFromFileName = eazProject.LoadedFromFileName;
+            EazProject_SaveToFile(eazProject, path + "project.xml");
+            eazProject.LoadedFromFileName = loadedFromFileName;
+
+            List<string> pictures = new List<string>();
+            pictures.Add(BgImagePath + eazProject.BgImage);
+            pictures.Add(EbtImagePath + eazProject.bwImage);
+            pictures.Add(EbtImagePath + eazProject.bsImage);
+            foreach (EventBasedText ebt in eazProject.EBT)
+            {
+                pictures.Add(EbtImagePath + ebt.Image);
+            }
+            foreach (string picture in pictures)
+            {
+                if (File.Exists(picture))
+                {
+                    File.Copy(picture, path + Path.GetFileName(picture), true);
+                }
+            }
+
+            string drive = Helper.SDCard.FindRemovableDrive();
+            if (drive == null)
+            {
+                MessageBox.Show(this, SDText("strNoRemovableDrive"));
+                return;
+            }
+            try
+            {
+                Helper.SDCard.CopyFolder(path, drive);
+            }
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+            {
+                MessageBox.Show(this, SDText("strWrongSDPath"));
+                return;
+            }
+            MessageBox.Show(this, SDText("strSDCopyDone"));
         }
 
+        /// <summary>
+        /// After a yes, every file and folder on the removable drive is deleted.
+        /// </summary>
         private void btnFormatSD_Click(object sender, RoutedEventArgs e)
         {
+            string drive = Helper.SDCard.FindRemovableDrive();
+            if (drive == null)
+            {
+                MessageBox.Show(this, SDText("strNoRemovableDrive"));
+                return;
+            }
+            if (MessageBox.Show(this, SDText("strFormatSD"), "SD", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            {
+                try
+                {
+                    Helper.SDCard.EmptyFolder(drive);
+                }
+                catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+                {
+                    MessageBox.Show(this, SDText("strWrongSDPath"));
+                    return;
+                }
+                MessageBox.Show(this, SDText("strDeleteSD"));
+            }
+        }
+
+        /// <summary>
+        /// Message text of the UI language from UITxt.
+        /// </summary>
+        private static string SDText(string key)
+        {
+            string t;
+            ((LocalizeExtension<string>)new LocText("IxleTec:UITxt:" + key)).ResolveLocalizedValue(out t);
+            return t;
         }
         #endregion
     }
