@@ -107,6 +107,10 @@ namespace IxleTec
             Base_Height = p.HasEazTft110 ? 480 : (p.HasEazTft210 ? 600 : 240);
             eazProject = p;
             SetEazProjectCurrentState(p, UILanguage);
+            // The arrow buttons show the project's up arrow and its shape before the narrow-arrows
+            // check box follows the project and applies the checked shape again.
+            rbSelArrowUp.IsChecked = true;
+            ShowArrowShape();
             this.DataContext = p;
             MainTFT.DataContext = p;
             rbDisplayResBig.IsChecked = p.HasEazTft110;
@@ -1018,52 +1022,142 @@ namespace IxleTec
         #endregion
 
         #region Pfeile
+        /// <summary>
+        /// Makes the chosen arrow the current one and checks the radio button of its shape; that
+        /// runs rbArrow_Checked, which sets the same name again.
+        /// </summary>
         private void rbSelectedArrow_Checked(object sender, RoutedEventArgs e)
         {
+            if (sender == rbSelArrowUp) eazProject.State.CurrentArrow = eazProject.ArrowPropUp;
+            if (sender == rbSelArrowDn) eazProject.State.CurrentArrow = eazProject.ArrowPropDn;
+            if (sender == rbSelArrowWf) eazProject.State.CurrentArrow = eazProject.ArrowPropWf;
+            if (sender == rbSelArrowWfUp) eazProject.State.CurrentArrow = eazProject.ArrowPropWfUp;
+            if (sender == rbSelArrowWfDn) eazProject.State.CurrentArrow = eazProject.ArrowPropWfDn;
+            ShowArrowShape();
         }
 
+        /// <summary>
+        /// Checks the radio button of the current arrow's shape, a "_L"/"_R" half showing as its whole
+        /// arrow.
+        /// </summary>
+        private void ShowArrowShape()
+        {
+            string name = eazProject.State.CurrentArrow.ArrowName.Replace("_L", "").Replace("_R", "");
+            RadioButton rb = this.FindName("rb" + name) as RadioButton;
+            if (rb != null) rb.IsChecked = true;
+        }
+
+        /// <summary>
+        /// The current arrow takes the radio button's name without "rb". The waiting arrow also sets
+        /// its left and right halves, as loading an old project does; with the same arrow shape the
+        /// up and down arrows take the same name. e is not read: CheckBoxPfeiltyp_Checked/_Unchecked
+        /// pass null.
+        /// </summary>
         private void rbArrow_Checked(object sender, RoutedEventArgs e)
         {
+            string name = ((RadioButton)sender).Name.Substring(2);
+            ArrowProps arrow = eazProject.State.CurrentArrow;
+            arrow.ArrowName = name;
+            if (arrow == eazProject.ArrowPropWf)
+            {
+                bool hasHalves = Application.Current.TryFindResource(name + "_L") != null;
+                eazProject.ArrowPropWf_L.ArrowName = hasHalves ? name + "_L" : name;
+                eazProject.ArrowPropWf_R.ArrowName = hasHalves ? name + "_R" : name;
+            }
+            if (_cbSameArrowType.IsChecked == true && (arrow == eazProject.ArrowPropUp || arrow == eazProject.ArrowPropDn))
+            {
+                eazProject.ArrowPropUp.ArrowName = name;
+                eazProject.ArrowPropDn.ArrowName = name;
+            }
         }
 
         private void _cbAnimation_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            eazProject.AnimationState = _cbAnimation.SelectedIndex;
+            animationstate3or4 = _cbAnimation.SelectedIndex == 3 || _cbAnimation.SelectedIndex == 4;
         }
 
+        /// <summary>
+        /// Own arrow from path data; the name is set afterwards, as its setter announces ArrowData.
+        /// </summary>
         private void btnSetCustomArrow_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.State.CurrentArrow.CustomArrowData = tbCustomArrow.Text;
+            eazProject.State.CurrentArrow.ArrowName = "Arrow6_Up";
         }
 
+        /// <summary>
+        /// A picture as Base64 into the GridLayout field the button's Tag names, as in
+        /// DeleteImage_Click: "1"-"3" door states, "4"-"8" arrow pictures, which switch their option on.
+        /// </summary>
         private void AddLogo(object sender, RoutedEventArgs e)
         {
+            WinForms.OpenFileDialog openFileDialog = new WinForms.OpenFileDialog();
+            openFileDialog.Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif";
+            openFileDialog.RestoreDirectory = true;
+            if (openFileDialog.ShowDialog() != WinForms.DialogResult.OK)
+            {
+                return;
+            }
+            string data = Convert.ToBase64String(File.ReadAllBytes(openFileDialog.FileName));
+            GridLayout gl = eazProject.GridLayout;
+            switch ((string)((Button)sender).Tag)
+            {
+                case "1": gl.Base64DoorState1 = data; gl.Base64DoorState = data; break;
+                case "2": gl.Base64DoorState2 = data; gl.Base64DoorState = data; break;
+                case "3": gl.Base64DoorState3 = data; gl.Base64DoorState = data; break;
+                case "4": gl.Base64ArrowUp = data; gl.OptionArrowImage = true; break;
+                case "5": gl.Base64ArrowDw = data; gl.OptionArrowImage = true; break;
+                case "6": gl.Base64ArrowWf = data; gl.OptionArrowImageWf = true; break;
+                case "7": gl.Base64ArrowWfUp = data; gl.OptionArrowImageWf = true; break;
+                case "8": gl.Base64ArrowWfDw = data; gl.OptionArrowImageWf = true; break;
+            }
+        }
+
+        /// <summary>
+        /// Runs a test slider from Minimum to Maximum and back until it gets the focus.
+        /// </summary>
+        private void AnimateSlider(Slider slider)
+        {
+            System.Windows.Media.Animation.DoubleAnimation animation = new System.Windows.Media.Animation.DoubleAnimation(slider.Minimum, slider.Maximum, new Duration(TimeSpan.FromSeconds(3)));
+            animation.AutoReverse = true;
+            animation.RepeatBehavior = System.Windows.Media.Animation.RepeatBehavior.Forever;
+            slider.BeginAnimation(Slider.ValueProperty, animation);
         }
 
         private void btnAnimateStartSliderTest_Click(object sender, RoutedEventArgs e)
         {
+            AnimateSlider(sliderTest);
         }
 
         private void btnAnimateStartSliderTest2_Click(object sender, RoutedEventArgs e)
         {
+            AnimateSlider(sliderTest2);
         }
 
         private void btnAnimateStartSliderTest3_Click(object sender, RoutedEventArgs e)
         {
+            AnimateSlider(sliderTest3);
         }
 
         private void sliderTest_GotFocus(object sender, RoutedEventArgs e)
         {
+            sliderTest.BeginAnimation(Slider.ValueProperty, null);
         }
 
         private void sliderTest2_GotFocus(object sender, RoutedEventArgs e)
         {
+            sliderTest2.BeginAnimation(Slider.ValueProperty, null);
         }
 
         private void sliderTest3_GotFocus(object sender, RoutedEventArgs e)
         {
+            sliderTest3.BeginAnimation(Slider.ValueProperty, null);
         }
 
         private void sliderTest3_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
+            eazProject.Test = (int)e.NewValue;
         }
         #endregion
 
