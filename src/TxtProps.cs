@@ -150,6 +150,20 @@ namespace IxleTec
             }
         }
 
+        private Double _ScaleX = 1;
+        /// <summary>
+        /// Width factor of the text, as ScaleArrowPropX is for the arrows; 1 is the font's own width.
+        /// </summary>
+        public Double ScaleX
+        {
+            get { return _ScaleX; }
+            set
+            {
+                _ScaleX = value;
+                OnPropertyChanged(new PropertyChangedEventArgs("ScaleX"));
+            }
+        }
+
         #endregion
 
     } // End public class TxtProps

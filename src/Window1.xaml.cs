@@ -988,36 +988,97 @@ namespace IxleTec
         #endregion
 
         #region Etagentexte, Zielrufe
+        /// <summary>
+        /// Often used floor names for the test slider sliderTxt_OftenUsed (its Maximum is the last index).
+        /// </summary>
+        private static readonly string[] OftenUsedFloorTexts = { "E", "EG", "U", "UG", "KG", "G", "B", "P", "M", "-1" };
+
+        /// <summary>
+        /// Names of the WPF colours, for the colour combo boxes.
+        /// </summary>
+        public static List<string> ColorNames = typeof(System.Windows.Media.Colors).GetProperties().Select(c => c.Name).ToList();
+
+        /// <summary>
+        /// Shared by tbFloorText1 and tbFloorText2: each sets its floor text of the preview.
+        /// </summary>
         private void tbFloorText1_TextChanged(object sender, TextChangedEventArgs e)
         {
+            if (sender == tbFloorText1)
+                eazProject.State.CurrentFloorText1 = tbFloorText1.Text;
+            else
+                eazProject.State.CurrentFloorText2 = tbFloorText2.Text;
+        }
+
+        /// <summary>
+        /// A test text becomes the floor text cbTestChar1/cbTestChar2 selects; its text box shows it
+        /// through its binding.
+        /// </summary>
+        private void SetTestFloorText(string text)
+        {
+            if (cbTestChar1.IsChecked == true)
+                eazProject.State.CurrentFloorText1 = text;
+            else
+                eazProject.State.CurrentFloorText2 = text;
         }
 
         private void sliderTxt_OftenUsed_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
+            SetTestFloorText(OftenUsedFloorTexts[(int)e.NewValue]);
         }
 
+        /// <summary>
+        /// Shared by sliderTxt_09, sliderTxt_AZ and sliderTxt_az: the value picks a digit, a capital
+        /// or a small letter.
+        /// </summary>
         private void sliderTxt_AZ_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
+            char first = sender == sliderTxt_09 ? '0' : (sender == sliderTxt_AZ ? 'A' : 'a');
+            SetTestFloorText(((char)(first + (int)e.NewValue)).ToString());
         }
 
         private void cbFloorBasedTexts_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.HasFbt = cbFloorBasedTexts.IsChecked == true;
         }
 
+        /// <summary>
+        /// The selected row's text (its short text when UseFixedShortText) is shown as the floor
+        /// comment; no row selected leaves the comment as it is.
+        /// </summary>
         private void dgFBT_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
+            FloorBasedText fbt = dgFBT.SelectedItem as FloorBasedText;
+            if (fbt != null)
+                eazProject.State.CurrentCommentText = eazProject.UseFixedShortText ? fbt.ShortText : fbt.Text;
         }
 
+        /// <summary>
+        /// Insert adds a row, Delete removes the last one; while a cell is edited the keys stay with
+        /// its text box.
+        /// </summary>
         private void dgFBT_PreviewKeyDown(object sender, System.Windows.Input.KeyEventArgs e)
         {
+            if (e.OriginalSource is TextBox) return;
+            if (e.Key == System.Windows.Input.Key.Insert)
+            {
+                eazProject.FBT.AddRow();
+                e.Handled = true;
+            }
+            else if (e.Key == System.Windows.Input.Key.Delete)
+            {
+                eazProject.FBT.DeleteRow();
+                e.Handled = true;
+            }
         }
 
         private void cbDestCalls_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.HasDestCalls = cbDestCalls.IsChecked == true;
         }
 
         private void tbDestBgHeader_TextChanged(object sender, TextChangedEventArgs e)
         {
+            eazProject.DestCallProp.BackgroundHeaderText = tbDestBgHeader.Text;
         }
         #endregion
 
