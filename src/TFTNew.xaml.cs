@@ -14,6 +14,7 @@ using System.Linq;
 using System.Timers;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
@@ -33,6 +34,17 @@ namespace IxleTec
         private ObservableCollection<TextBox> obsDynTextBox = new ObservableCollection<TextBox>();
 
         private ObservableCollection<Image> obsImage = new ObservableCollection<Image>();
+
+        /// <summary>
+        /// One canvas per slide, and per slide the content controls of its text boxes and logos;
+        /// slide n is index n - 1, as Operations.GetCurCanvas and the like take it. The text boxes
+        /// and logos of the background are in lstDynTb and lstImg.
+        /// </summary>
+        private List<Canvas> lstCvsSl = new List<Canvas>();
+
+        private List<ObservableCollection<ContentControl>> lstObsCCTb = new List<ObservableCollection<ContentControl>>();
+
+        private List<ObservableCollection<ContentControl>> lstObsCCImg = new List<ObservableCollection<ContentControl>>();
 
         public string XPos
         {
@@ -481,6 +493,144 @@ namespace IxleTec
             MenuItem mi = new MenuItem ();
             mi = (MenuItem)sender;
             String toDel = mi.Tag.ToString();
+        }
+
+        /// <summary>
+        /// Shows a text box of the project on slide Slide (0 is the background): position, size and
+        /// text bound TwoWay to bp, font size, colour, weight and family through the bindings of dyn.
+        /// Whenever these change the box, what it shows of them goes back into bp.
+        /// </summary>
+        public void AddDynTextBox(int Slide, BackgroundProp bp, DynTextBox dyn)
+        {
+            ContentControl cc = new ContentControl();
+            TextBox tbx = new TextBox();
+            cc.Style = dyn.CCStyle;
+            cc.Tag = dyn.CCTag;
+            cc.IsHitTestVisible = dyn.CCIsHitTestVisible;
+            BindPlace(cc, bp);
+            // The text box takes no clicks, so the whole box moves; a double click gives it the
+            // keyboard for its text.
+            cc.MouseDoubleClick += (s, e) => tbx.Focus();
+            tbx.IsHitTestVisible = dyn.TbIsHitTestVisible;
+            tbx.TextWrapping = dyn.TbWrapping;
+            tbx.Background = dyn.TbBackground;
+            tbx.BorderThickness = new Thickness(0);
+            tbx.SetBinding(TextBox.TextProperty, new Binding("TbText") { Source = bp, Mode = BindingMode.TwoWay, UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
+            tbx.TargetUpdated += (s, e) =>
+            {
+                bp.TbFontSize = (int)tbx.FontSize;
+                bp.TbFontWeight = tbx.FontWeight.ToString();
+                bp.TbFontFamily = tbx.FontFamily.Source;
+                bp.TbForeground = tbx.Foreground.ToString();
+            };
+            foreach (Binding b in new Binding[] { dyn.bFntSize, dyn.bForeground, dyn.bFontWeight, dyn.bFontType })
+                b.NotifyOnTargetUpdated = true;
+            tbx.SetBinding(TextBox.FontSizeProperty, dyn.bFntSize);
+            tbx.SetBinding(TextBox.ForegroundProperty, dyn.bForeground);
+            tbx.SetBinding(TextBox.FontWeightProperty, dyn.bFontWeight);
+            tbx.SetBinding(TextBox.FontFamilyProperty, dyn.bFontType);
+            cc.Content = new Border() { BorderBrush = Brushes.Red, Child = tbx };
+            PutOnSlide(Slide, cc, lstDynTb, Operations.GetCurObsColTb(Slide, lstObsCCTb));
+        }
+
+        /// <summary>
+        /// Shows a logo of the project on slide Slide (0 is the background): the picture from the
+        /// Base64 in bl.Logo, position and size bound TwoWay to bl.
+        /// </summary>
+        public void AddDynLogo(int Slide, BackgroundLogo bl)
+        {
+            ContentControl cc = new ContentControl();
+            Image img = Operations.Base64ToImage(bl.Logo);
+            cc.Style = (Style)FindResource("TemplateStyleOn");
+            cc.Tag = bl.CCTag;
+            BindPlace(cc, bl);
+            img.IsHitTestVisible = false;
+            cc.Content = new Border() { BorderBrush = Brushes.Red, Child = img };
+            PutOnSlide(Slide, cc, lstImg, Operations.GetCurObsColImg(Slide, lstObsCCImg));
+        }
+
+        /// <summary>
+        /// Position and size of a text box or logo, TwoWay to CCLeft, CCTop, CCWidth and CCHeight of
+        /// its BackgroundProp or BackgroundLogo.
+        /// </summary>
+        private static void BindPlace(ContentControl cc, object Source)
+        {
+            cc.SetBinding(Canvas.LeftProperty, new Binding("CCLeft") { Source = Source, Mode = BindingMode.TwoWay });
+            cc.SetBinding(Canvas.TopProperty, new Binding("CCTop") { Source = Source, Mode = BindingMode.TwoWay });
+            cc.SetBinding(FrameworkElement.WidthProperty, new Binding("CCWidth") { Source = Source, Mode = BindingMode.TwoWay });
+            cc.SetBinding(FrameworkElement.HeightProperty, new Binding("CCHeight") { Source = Source, Mode = BindingMode.TwoWay });
+        }
+
+        /// <summary>
+        /// Slide 0 puts cc on the background canvas and into BgList, any other slide on that slide's
+        /// canvas and into SlList.
+        /// </summary>
+        private void PutOnSlide(int Slide, ContentControl cc, List<ContentControl> BgList, ObservableCollection<ContentControl> SlList)
+        {
+            if (Slide == 0)
+            {
+                BgList.Add(cc);
+                _cvsBackground.Children.Add(cc);
+            }
+            else
+            {
+                SlList.Add(cc);
+                Operations.GetCurCanvas(Slide, lstCvsSl).Children.Add(cc);
+            }
+        }
+
+        /// <summary>
+        /// A new empty slide, as large as the display.
+        /// </summary>
+        public void AddSlide()
+        {
+            Canvas cvs = new Canvas();
+            cvs.SetBinding(FrameworkElement.WidthProperty, new Binding("Width"));
+            cvs.SetBinding(FrameworkElement.HeightProperty, new Binding("Height"));
+            lstCvsSl.Add(cvs);
+            lstObsCCTb.Add(new ObservableCollection<ContentControl>());
+            lstObsCCImg.Add(new ObservableCollection<ContentControl>());
+        }
+
+        public void RemoveSlide(int Slide)
+        {
+            lstCvsSl.RemoveAt(Slide - 1);
+            lstObsCCTb.RemoveAt(Slide - 1);
+            lstObsCCImg.RemoveAt(Slide - 1);
+        }
+
+        /// <summary>
+        /// Shows slide Slide in the slide show area; 0 shows none.
+        /// </summary>
+        public void ShowSlide(int Slide)
+        {
+            _ucSlideShow.Content = Operations.GetCurCanvas(Slide, lstCvsSl);
+        }
+
+        /// <summary>
+        /// Removes the text boxes, logos and slides shown, before another project is shown.
+        /// </summary>
+        public void ClearSlideShow()
+        {
+            foreach (ContentControl cc in lstDynTb.Concat(lstImg))
+                _cvsBackground.Children.Remove(cc);
+            lstDynTb.Clear();
+            lstImg.Clear();
+            lstCvsSl.Clear();
+            lstObsCCTb.Clear();
+            lstObsCCImg.Clear();
+            _ucSlideShow.Content = null;
+        }
+
+        /// <summary>
+        /// Shows (On) or hides the thin border around the text boxes or (Logos) the logos of the
+        /// background or (Slides) of all slides.
+        /// </summary>
+        public void SetBorders(bool Slides, bool Logos, bool On)
+        {
+            IEnumerable<ContentControl> ccs = Slides ? (Logos ? lstObsCCImg : lstObsCCTb).SelectMany(c => c) : (Logos ? lstImg : lstDynTb);
+            foreach (ContentControl cc in ccs)
+                ((Border)cc.Content).BorderThickness = new Thickness(On ? 1 : 0);
         }
 
         /// <summary>

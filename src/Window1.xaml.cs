@@ -120,6 +120,7 @@ namespace IxleTec
             rbHorizontal.IsChecked = p.Width >= p.Height;
             rbVertical.IsChecked = p.Width < p.Height;
             SetOrientationInEmFunc();
+            ShowSlideShow();
         }
 
         /// <summary>
@@ -1318,48 +1319,227 @@ namespace IxleTec
         #endregion
 
         #region Diashow, Textboxen, Logos, Hintergrund
+        /// <summary>
+        /// Textfeld auf dem Hintergrund (BPC) mit der nächsten Marke TbCurrentTag
+        /// </summary>
         private void _btnAddTextBox_Click(object sender, RoutedEventArgs e)
         {
+            AddTextBoxTo(0, eazProject.BPC, eazProject.TbCurrentTag++, "");
+            _cbTbBorder_Click(sender, e);
         }
 
+        /// <summary>
+        /// Logo aus einer Bilddatei (Base64 in Logo, Marke ImgCurrentTag) auf dem Hintergrund (BLC) oder,
+        /// von _btnAddLogoSl, auf der ausgewählten Folie (ISCs)
+        /// </summary>
         private void _btnAddLogo_Click(object sender, RoutedEventArgs e)
         {
+            int slide = sender == _btnAddLogoSl ? _lstBoxSlide.SelectedIndex + 1 : 0;
+            // Without a selected slide the slide button has nothing to add to.
+            if (sender == _btnAddLogoSl && slide == 0) return;
+            WinForms.OpenFileDialog openFileDialog = new WinForms.OpenFileDialog();
+            openFileDialog.Filter = "Bilder|*.png;*.jpg;*.jpeg;*.bmp;*.gif";
+            if (openFileDialog.ShowDialog() == WinForms.DialogResult.OK)
+            {
+                BackgroundLogo bl = new BackgroundLogo(60, 60, 10, 10, eazProject.ImgCurrentTag++, Convert.ToBase64String(File.ReadAllBytes(openFileDialog.FileName)));
+                if (slide == 0)
+                    eazProject.BLC.Add(bl);
+                else
+                    eazProject.ISCs[slide - 1].Add(bl);
+                MainTFT.AddDynLogo(slide, bl);
+                MainTFT.SetBorders(slide > 0, true, (slide > 0 ? _cbImgSlBorder : _cbImgBorder).IsChecked == true);
+            }
         }
 
+        /// <summary>
+        /// Textfeld auf der ausgewählten Folie (STCs) mit der nächsten Marke TbSlCurrentTag
+        /// </summary>
         private void _btnAddTextBoxSl_Click(object sender, RoutedEventArgs e)
         {
+            // Without a selected slide there is nothing to add to.
+            if (_lstBoxSlide.SelectedIndex < 0) return;
+            AddTextBoxTo(_lstBoxSlide.SelectedIndex + 1, eazProject.STCs[_lstBoxSlide.SelectedIndex], eazProject.TbSlCurrentTag++, "Sl");
+            _cbTbSlBorder_Click(sender, e);
         }
 
+        /// <summary>
+        /// Neue leere Folie am Ende, wird ausgewählt
+        /// </summary>
         private void _btnAddSlide_Click(object sender, RoutedEventArgs e)
         {
+            eazProject.STCs.Add(new TextBoxSlideShowCollection());
+            eazProject.ISCs.Add(new ImageSlideShowCollection());
+            eazProject.SlidesCount++;
+            MainTFT.AddSlide();
+            _lstBoxSlide.Items.Add(eazProject.SlidesCount);
+            _lstBoxSlide.SelectedIndex = eazProject.SlidesCount - 1;
         }
 
+        /// <summary>
+        /// Ausgewählte Folie entfernen; die Liste zählt die übrigen wieder von 1 an
+        /// </summary>
         private void _btnRemoveSlide_Click(object sender, RoutedEventArgs e)
         {
+            int slide = _lstBoxSlide.SelectedIndex + 1;
+            if (slide == 0) return;
+            eazProject.STCs.RemoveAt(slide - 1);
+            eazProject.ISCs.RemoveAt(slide - 1);
+            eazProject.SlidesCount--;
+            MainTFT.RemoveSlide(slide);
+            _lstBoxSlide.Items.RemoveAt(eazProject.SlidesCount);
+            _lstBoxSlide.SelectedIndex = Math.Min(slide, eazProject.SlidesCount) - 1;
+            MainTFT.ShowSlide(_lstBoxSlide.SelectedIndex + 1);
+        }
+
+        /// <summary>
+        /// Die Vorschau zeigt die ausgewählte Folie (1-basiert, keine Auswahl: keine)
+        /// </summary>
+        private void _lstBoxSlide_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            MainTFT.ShowSlide(_lstBoxSlide.SelectedIndex + 1);
         }
 
         private void _cbTbBorder_Click(object sender, RoutedEventArgs e)
         {
+            MainTFT.SetBorders(false, false, _cbTbBorder.IsChecked == true);
         }
 
         private void _cbImgBorder_Click(object sender, RoutedEventArgs e)
         {
+            MainTFT.SetBorders(false, true, _cbImgBorder.IsChecked == true);
         }
 
         private void _cbTbSlBorder_Click(object sender, RoutedEventArgs e)
         {
+            MainTFT.SetBorders(true, false, _cbTbSlBorder.IsChecked == true);
         }
 
         private void _cbImgSlBorder_Click(object sender, RoutedEventArgs e)
         {
+            MainTFT.SetBorders(true, true, _cbImgSlBorder.IsChecked == true);
         }
 
+        /// <summary>
+        /// Hintergrundbild laden wie das Bild Bitte warten: die Datei kommt nach BgImagePath, wenn sie
+        /// dort noch nicht ist; BgImage nennt sie, BgPictureData hält sie als Base64
+        /// </summary>
         private void btnLoadBackgroundImage_Click(object sender, RoutedEventArgs e)
         {
+            WinForms.OpenFileDialog openFileDialog = new WinForms.OpenFileDialog();
+
+            openFileDialog.InitialDirectory = BgImagePath;
+            openFileDialog.AutoUpgradeEnabled = true;
+            openFileDialog.RestoreDirectory = true;
+            if (openFileDialog.ShowDialog() == WinForms.DialogResult.OK)
+            {
+                try
+                {
+                    FileInfo newFile = new FileInfo(openFileDialog.FileName);
+                    string _newFileName = BgImagePath + newFile.Name;
+                    if (!File.Exists(_newFileName))
+                    {
+                        newFile.CopyTo(_newFileName);
+                    }
+                    eazProject.BgImage = newFile.Name;
+                    eazProject.BgPictureData = Convert.ToBase64String(File.ReadAllBytes(_newFileName));
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(Application.Current.MainWindow, ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Hand);
+                }
+            }
         }
 
+        /// <summary>
+        /// Hintergrundbild nach Rückfrage aus dem Projekt entfernen
+        /// </summary>
         private void btnClearBackgroundImage_Click(object sender, RoutedEventArgs e)
         {
+            string sureText;
+            ((RootLibrary.WPF.Localization.LocalizeExtension<string>)new RootLibrary.WPF.Localization.LocText("IxleTec:UITxt:SureLoadImage")).ResolveLocalizedValue(out sureText);
+            if (MessageBox.Show(this, sureText, "Delete Image", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
+            {
+                eazProject.BgImage = "";
+                eazProject.BgPictureData = "";
+            }
+        }
+
+        /// <summary>
+        /// Shows the text boxes, logos and slides of the current project. All text boxes of the
+        /// background, and all of the slides, follow one set of font controls, so these first take
+        /// the font of the first box.
+        /// </summary>
+        private void ShowSlideShow()
+        {
+            MainTFT.ClearSlideShow();
+            foreach (BackgroundProp bp in eazProject.BPC.Take(1))
+                SetFontControls(bp, "");
+            foreach (BackgroundProp bp in eazProject.STCs.SelectMany(stc => stc).Take(1))
+                SetFontControls(bp, "Sl");
+            _lstBoxSlide.Items.Clear();
+            foreach (BackgroundProp bp in eazProject.BPC)
+                MainTFT.AddDynTextBox(0, bp, NewDynTextBox(bp.CCTag, bp.TbText, ""));
+            foreach (BackgroundLogo bl in eazProject.BLC)
+                MainTFT.AddDynLogo(0, bl);
+            for (int i = 1; i <= eazProject.SlidesCount; i++)
+            {
+                MainTFT.AddSlide();
+                _lstBoxSlide.Items.Add(i);
+                foreach (BackgroundProp bp in eazProject.STCs[i - 1])
+                    MainTFT.AddDynTextBox(i, bp, NewDynTextBox(bp.CCTag, bp.TbText, "Sl"));
+                foreach (BackgroundLogo bl in eazProject.ISCs[i - 1])
+                    MainTFT.AddDynLogo(i, bl);
+            }
+            _lstBoxSlide.SelectedIndex = Math.Min(0, eazProject.SlidesCount - 1);
+            _cbTbBorder_Click(null, null);
+            _cbImgBorder_Click(null, null);
+            _cbTbSlBorder_Click(null, null);
+            _cbImgSlBorder_Click(null, null);
+        }
+
+        /// <summary>
+        /// A new text box with the place and size DynTextBox gives, on slide Slide (0 is the
+        /// background) and in Target.
+        /// </summary>
+        private void AddTextBoxTo(int Slide, ObservableCollection<BackgroundProp> Target, int Tag, string Sl)
+        {
+            DynTextBox dyn = NewDynTextBox(Tag, "Text", Sl);
+            BackgroundProp bp = new BackgroundProp(dyn.CCHeight, dyn.CCWidth, (int)dyn.CCTop, (int)dyn.CCLeft, Tag, dyn.TbFontSize, dyn.TbText, null, null, null);
+            Target.Add(bp);
+            MainTFT.AddDynTextBox(Slide, bp, dyn);
+        }
+
+        /// <summary>
+        /// DynTextBox for a text box of the background (Sl "") or of a slide (Sl "Sl"): its bindings
+        /// name _sldBmp, _cbxBmpTbColor, _cbxFontsWeight and _cbxFontType (with Sl). The box lives in
+        /// MainTFT, where these names are not known, so each binding takes the named control as its
+        /// source instead.
+        /// </summary>
+        private DynTextBox NewDynTextBox(int Tag, string Text, string Sl)
+        {
+            DynTextBox dyn = new DynTextBox((Style)FindResource("TemplateStyleOn"), Tag.ToString(), Text, TextWrapping.Wrap, "_sldBmp" + Sl, "_cbxBmpTbColor" + Sl, "_cbxFontsWeight" + Sl, "_cbxFontType" + Sl);
+            System.Windows.Data.Binding[] bindings = { dyn.bFntSize, dyn.bForeground, dyn.bFontWeight, dyn.bFontType };
+            PropertyPath[] paths = { dyn.ppFntSize, dyn.ppForeground, dyn.ppFontWeight, dyn.ppFontType };
+            for (int i = 0; i < bindings.Length; i++)
+            {
+                object control = FindName(bindings[i].ElementName);
+                bindings[i].ElementName = null;
+                bindings[i].Source = control;
+                bindings[i].Path = paths[i];
+            }
+            return dyn;
+        }
+
+        /// <summary>
+        /// Sets the font controls of the background (Sl "") or of the slides (Sl "Sl") to the font bp
+        /// keeps, in the texts the text box wrote back (font weight, brush and font family names).
+        /// </summary>
+        private void SetFontControls(BackgroundProp bp, string Sl)
+        {
+            ((Slider)FindName("_sldBmp" + Sl)).Value = bp.TbFontSize;
+            ((ComboBox)FindName("_cbxFontsWeight" + Sl)).SelectedItem = new FontWeightConverter().ConvertFromString(bp.TbFontWeight);
+            ((ComboBox)FindName("_cbxFontType" + Sl)).SelectedItem = bp.TbFontFamily;
+            ((ComboBox)FindName("_cbxBmpTbColor" + Sl)).SelectedIndex = Helper.Operations.SelectedColorIndex(ColorNames, bp.TbForeground);
         }
         #endregion
 
