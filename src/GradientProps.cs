@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Windows;
+using System.Windows.Media;
 
 namespace IxleTec
 {
@@ -46,6 +48,7 @@ namespace IxleTec
             {
                 _Color1 = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Color1"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Brush"));
             }
         }
 
@@ -57,6 +60,7 @@ namespace IxleTec
             {
                 _Color2 = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("Color2"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Brush"));
             }
         }
 
@@ -68,9 +72,35 @@ namespace IxleTec
             {
                 _GradientTyp = value;
                 OnPropertyChanged(new PropertyChangedEventArgs("GradientTyp"));
+                OnPropertyChanged(new PropertyChangedEventArgs("Brush"));
             }
         }
 
+
+        /// <summary>
+        /// The brush the canvas paints with: Color1 alone with None, else Color1 to Color2 from left to
+        /// right (Horizontal), from top to bottom (Vertical) or from the centre out (Radial). Read only,
+        /// so it is not written to the project file.
+        /// </summary>
+        public Brush Brush
+        {
+            get
+            {
+                Color c1 = (Color)ColorConverter.ConvertFromString(_Color1);
+                Color c2 = (Color)ColorConverter.ConvertFromString(_Color2);
+                switch (_GradientTyp)
+                {
+                    case TGradientTyp.Horizontal:
+                        return new LinearGradientBrush(c1, c2, new Point(0, 0.5), new Point(1, 0.5));
+                    case TGradientTyp.Vertical:
+                        return new LinearGradientBrush(c1, c2, new Point(0.5, 0), new Point(0.5, 1));
+                    case TGradientTyp.Radial:
+                        return new RadialGradientBrush(c1, c2);
+                    default:
+                        return new SolidColorBrush(c1);
+                }
+            }
+        }
         #endregion
 
     } // End public class GradientProps

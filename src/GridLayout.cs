@@ -628,6 +628,44 @@ namespace IxleTec
         }
         #endregion
 
+        #region Methods
+
+        /// <summary>
+        /// Takes every area from display type TftOld to TftNew ("WeltadexTft", "Tft45", "Tft110",
+        /// "Tft210") with the factors of Operations.GetDimensionsFactors: widths and X positions by the
+        /// width factor, heights and Y positions by the height factor. The XY factor gives the way: 1
+        /// multiplies (to the bigger display), 0 divides (back to the smaller one). A vertical layout
+        /// takes the width factor for its heights and the height factor for its widths. Example:
+        /// Tft110 to Tft210 horizontal gives factors {1, 1.25, 1}, so a height 480 becomes 600.
+        /// </summary>
+        public void ScaleToTft(string TftOld, string TftNew, bool Vertical)
+        {
+            double[] factors = Helper.Operations.GetDimensionsFactors(TftOld, TftNew);
+            double fx = Vertical ? factors[1] : factors[0];
+            double fy = Vertical ? factors[0] : factors[1];
+            if (factors[2] == 0.0)
+            {
+                fx = 1 / fx;
+                fy = 1 / fy;
+            }
+
+            CanFloorWindowWidth *= fx; CanFloorWindowHeight *= fy; CanFloorWindowPosX *= fx; CanFloorWindowPosY *= fy;
+            CanFloorCommentWidth *= fx; CanFloorCommentHeight *= fy; CanFloorCommentPosX *= fx; CanFloorCommentPosY *= fy;
+            CanArrowLeftWidth *= fx; CanArrowLeftHeight *= fy; CanArrowLeftPosX *= fx; CanArrowLeftPosY *= fy;
+            CanArrowRightWidth *= fx; CanArrowRightHeight *= fy; CanArrowRightPosX *= fx; CanArrowRightPosY *= fy;
+            UcEventTextWidth *= fx; UcEventTextHeight *= fy; UcEventTextPosX *= fx; UcEventTextPosY *= fy;
+            UcEventTextImgWidth *= fx; UcEventTextImgHeight *= fy; UcEventTextImgPosX *= fx; UcEventTextImgPosY *= fy;
+            UcEventTextTbWidth *= fx; UcEventTextTbHeight *= fy; UcEventTextTbPosX *= fx; UcEventTextTbPosY *= fy;
+            UcEventFullViewTextImgWidth *= fx; UcEventFullViewTextImgHeight *= fy; UcEventFullViewTextImgPosX *= fx; UcEventFullViewTextImgPosY *= fy;
+            UcEventFullViewTextTbWidth *= fx; UcEventFullViewTextTbHeight *= fy; UcEventFullViewTextTbPosX *= fx; UcEventFullViewTextTbPosY *= fy;
+            CanDestCallBoxWidth *= fx; CanDestCallBoxHeight *= fy; CanDestCallBoxPosX *= fx; CanDestCallBoxPosY *= fy;
+            CanDestCallViewWidth *= fx; CanDestCallViewHeight *= fy; CanDestCallViewPosX *= fx; CanDestCallViewPosY *= fy;
+            CanBWWidth *= fx; CanBWHeight *= fy; CanBWPosX *= fx; CanBWPosY *= fy;
+            CanBSWidth *= fx; CanBSHeight *= fy; CanBSPosX *= fx; CanBSPosY *= fy;
+        }
+
+        #endregion
+
     } // End public class GridLayout
 
     #endregion

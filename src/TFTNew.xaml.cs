@@ -18,6 +18,7 @@ using System.Windows.Data;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Windows.Shapes;
 namespace IxleTec
 {
     /// <summary>
@@ -70,6 +71,8 @@ namespace IxleTec
             {
                 // Init all View specific components
                 InitializeComponent ();
+                SetBindings ();
+                borderTFT.MouseRightButtonDown += borderTFT_MouseRightButtonDown;
             }
 
             SetGridPos ();
@@ -81,6 +84,97 @@ namespace IxleTec
 
         public void CleraWindow()
         {
+        }
+
+        /// <summary>
+        /// Binds the named elements the XAML gives no room for (written without children) to the
+        /// project, the DataContext: background colour, gradient and picture, the floor texts and
+        /// comment, the destination call box and its floors, the date, the level window, the slide show
+        /// and the emergency page.
+        /// </summary>
+        private void SetBindings ()
+        {
+            cvsSolidColor.SetBinding ( Panel.BackgroundProperty, "BgGradColor0" );
+            // Colours 0 and 1 at the top, colour 3 at its offset, colour 2 at the bottom.
+            LinearGradientBrush gradient = new LinearGradientBrush { StartPoint = new Point ( 0.5, 0 ), EndPoint = new Point ( 0.5, 1 ) };
+            string[] gradColors = { "BgGradColor0", "BgGradColor1", "BgGradColor3", "BgGradColor2" };
+            double[] gradOffsets = { 0, 0.33, 0.66, 1 };
+            for ( int i = 0; i < gradColors.Length; i++ )
+            {
+                GradientStop stop = new GradientStop ( Colors.Transparent, gradOffsets[i] );
+                BindingOperations.SetBinding ( stop, GradientStop.ColorProperty, new Binding ( "DataContext." + gradColors[i] ) { Source = this } );
+                gradient.GradientStops.Add ( stop );
+            }
+            BindingOperations.SetBinding ( gradient.GradientStops[2], GradientStop.OffsetProperty, new Binding ( "DataContext.BgGradColor3Offset" ) { Source = this } );
+            cvsGradient.Background = gradient;
+            cvsGradient.SetBinding ( UIElement.OpacityProperty, "BgGradOpacity" );
+            // The converter gives the picture's path as text; the brush reads it through Tag.
+            _cvsBackground.SetBinding ( FrameworkElement.TagProperty, new Binding ( "BgImage" ) { Converter = new Converters.BgImageToFullPathConverter () } );
+            ImageBrush bgImage = new ImageBrush ();
+            BindingOperations.SetBinding ( bgImage, ImageBrush.ImageSourceProperty, new Binding ( "Tag" ) { Source = _cvsBackground } );
+            _cvsBackground.Background = bgImage;
+            _cvsBackground.SetBinding ( UIElement.VisibilityProperty, new Binding ( "HasFullBgImage" ) { Converter = new BooleanToVisibilityConverter () } );
+
+            BindTextPath ( otFloorText1, "State.CurrentFloorText1", "FloorTextTxtProps" );
+            BindTextPath ( otFloorText2, "State.CurrentFloorText2", "FloorTextTxtProps" );
+            BindTextPath ( FloorComment, "State.CurrentCommentText", "FloorComment" );
+
+            // Destination call box: background, frame and header text.
+            _brdDestCallBox.SetBinding ( Border.BackgroundProperty, "DestCallProp.BackgroundColor" );
+            _brdDestCallBox.SetBinding ( Border.BorderBrushProperty, "DestCallProp.BackgroundBorderColor" );
+            _brdDestCallBox.SetBinding ( Border.BorderThicknessProperty, "DestCallProp.BackgroundBorderSize" );
+            TextPath destHeader = new TextPath ();
+            BindTextPath ( destHeader, "DestCallProp.BackgroundHeaderText", "DestCallProp.BackgroundHeader" );
+            _brdDestCallBox.Child = destHeader;
+            // Cells for up to ten called floors; those past FloorCount are collapsed.
+            for ( int i = 1; i <= 10; i++ )
+            {
+                TextBlock floor = new TextBlock { Text = i.ToString (), HorizontalAlignment = HorizontalAlignment.Center };
+                floor.SetBinding ( TextBlock.ForegroundProperty, "DestCallProp.FgColor" );
+                floor.SetBinding ( TextBlock.FontFamilyProperty, "DestCallProp.FntName" );
+                floor.SetBinding ( TextBlock.FontWeightProperty, "DestCallProp.FntWeight" );
+                floor.SetBinding ( TextBlock.FontSizeProperty, "DestCallProp.FntSize" );
+                floor.SetBinding ( UIElement.VisibilityProperty, new Binding ( "DestCallProp.FloorCount" ) { Converter = new Converters.DestCallCountToVisibilityConverter (), ConverterParameter = i } );
+                DestFloor.Children.Add ( floor );
+            }
+            // The list's position display moves with the box as the list does.
+            TranslateTransform viewShowPos = new TranslateTransform ();
+            BindingOperations.SetBinding ( viewShowPos, TranslateTransform.XProperty, new Binding ( "DataContext.GridLayout.CanDestCallBoxPosX" ) { Source = this } );
+            BindingOperations.SetBinding ( viewShowPos, TranslateTransform.YProperty, new Binding ( "DataContext.GridLayout.CanDestCallBoxPosY" ) { Source = this } );
+            _canDestCallViewShowPos.RenderTransform = viewShowPos;
+
+            // Date of the current event text (Format only makes it read again).
+            MultiBinding date = new MultiBinding { Converter = new Converters.DateStringConverter () };
+            date.Bindings.Add ( new Binding ( "State.CurrentEbt" ) );
+            date.Bindings.Add ( new Binding ( "DateTimeProp" ) );
+            date.Bindings.Add ( new Binding ( "DateTimeProp.Format" ) );
+            tbStateTxtDate.SetBinding ( TextBlock.TextProperty, date );
+            tbStateTxtDate.SetBinding ( TextBlock.ForegroundProperty, "State.CurrentEbt.FgColor" );
+            tbStateTxtDate.SetBinding ( TextBlock.FontFamilyProperty, "State.CurrentEbt.FntName" );
+
+            _LwText.SetBinding ( TextBox.TextProperty, new Binding ( "LevelWindowProp.LwFormat" ) { Mode = BindingMode.OneWay } );
+            _LwText.SetBinding ( Control.ForegroundProperty, "LevelWindowProp.FgColor" );
+            _LwText.SetBinding ( Control.FontFamilyProperty, "LevelWindowProp.FntName" );
+            _LwText.SetBinding ( Control.FontWeightProperty, "LevelWindowProp.FntWeight" );
+            _LwText.SetBinding ( Control.FontSizeProperty, "LevelWindowProp.FntSize" );
+
+            EMFunc.SetBinding ( UIElement.VisibilityProperty, new Binding ( "HasEmergencyFunctions" ) { Converter = new BooleanToVisibilityConverter () } );
+        }
+
+        /// <summary>
+        /// The text at textPath in the font and colours of the TxtProps at txtProps.
+        /// </summary>
+        private static void BindTextPath ( TextPath tp, string textPath, string txtProps )
+        {
+            tp.SetBinding ( TextPath.TextProperty, textPath );
+            tp.SetBinding ( TextPath.FontFamilyProperty, txtProps + ".FntName" );
+            tp.SetBinding ( TextPath.FontSizeProperty, txtProps + ".FntSize" );
+            tp.SetBinding ( TextPath.FontWeightProperty, txtProps + ".FntWeight" );
+            tp.SetBinding ( TextPath.NumbersSameWidthProperty, txtProps + ".NumbersSameWidth" );
+            tp.SetBinding ( Shape.FillProperty, txtProps + ".FillGradient.Brush" );
+            tp.SetBinding ( Shape.StrokeProperty, txtProps + ".StrokeGradient.Brush" );
+            tp.SetBinding ( Shape.StrokeThicknessProperty, txtProps + ".StrokeWidth" );
+            tp.SetBinding ( Shape.StrokeLineJoinProperty, txtProps + ".StrokeLineJoin" );
         }
 
         /// <summary>

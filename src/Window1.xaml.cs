@@ -915,76 +915,168 @@ namespace IxleTec
         #endregion
 
         #region Anzeige: Typ, Ausrichtung, Größe, Layout
+        /// <summary>
+        /// Zoom of the preview box: 1, 1.5 or 2 times the project's size.
+        /// </summary>
         private void rBSize_Checked(object sender, RoutedEventArgs e)
         {
+            double zoom = sender == rBSize3 ? 2 : (sender == rBSize2 ? 1.5 : 1);
+            vbEaz.Width = eazProject.Width * zoom;
+            vbEaz.Height = eazProject.Height * zoom;
         }
 
+        /// <summary>
+        /// Display type: Small = WeltadexTft, Big = Tft110, 45 = Tft45, 210 = Tft210. SetCurrentProject
+        /// checks the button of the project's own type, which changes nothing; another type sets the
+        /// flags, the base size, the size in the current orientation and scales the areas.
+        /// </summary>
         private void rbDisplayRes_Checked(object sender, RoutedEventArgs e)
         {
+            string tftNew = sender == rbDisplayResBig ? "Tft110" : (sender == rbDisplayRes45 ? "Tft45" : (sender == rbDisplayRes210 ? "Tft210" : "WeltadexTft"));
+            string tftOld = eazProject.HasEazTft110 ? "Tft110" : (eazProject.HasEazTft45 ? "Tft45" : (eazProject.HasEazTft210 ? "Tft210" : "WeltadexTft"));
+            _lblTFTType.Content = tftNew;
+            if (tftNew == tftOld)
+                return;
+
+            bool vertical = eazProject.Width < eazProject.Height;
+            eazProject.GridLayout.ScaleToTft(tftOld, tftNew, vertical);
+            eazProject.HasEazTft = tftNew == "WeltadexTft";
+            eazProject.HasEazTft110 = tftNew == "Tft110";
+            eazProject.HasEazTft45 = tftNew == "Tft45";
+            eazProject.HasEazTft210 = tftNew == "Tft210";
+            Base_Width = (tftNew == "Tft110" || tftNew == "Tft210") ? 800 : 320;
+            Base_Height = tftNew == "Tft110" ? 480 : (tftNew == "Tft210" ? 600 : 240);
+            eazProject.Width = vertical ? Base_Height : Base_Width;
+            eazProject.Height = vertical ? Base_Width : Base_Height;
         }
 
+        /// <summary>
+        /// Already horizontal (as SetCurrentProject checks it): nothing changes.
+        /// </summary>
         private void rbHorizontal_Checked(object sender, RoutedEventArgs e)
         {
+            if (eazProject.Width >= eazProject.Height)
+                return;
+            eazProject.Width = Base_Width;
+            eazProject.Height = Base_Height;
         }
 
         private void rbHorizontal_Click(object sender, RoutedEventArgs e)
         {
+            SetOrientationInEmFunc();
+            this.UpdateLayout();
+            MainTFT.SetControls();
         }
 
         private void rbVertical_Checked(object sender, RoutedEventArgs e)
         {
+            if (eazProject.Width < eazProject.Height)
+                return;
+            eazProject.Width = Base_Height;
+            eazProject.Height = Base_Width;
         }
 
         private void rbVertical_Click(object sender, RoutedEventArgs e)
         {
+            SetOrientationInEmFunc();
+            this.UpdateLayout();
+            MainTFT.SetControls();
+        }
+
+        /// <summary>
+        /// Checked: the area cc takes the style TemplateStyleOn (move and resize thumbs) and its
+        /// canShowPos canvas (null where the area has none) shows its position and size; unchecked:
+        /// both back.
+        /// </summary>
+        private void ShowLayout(object sender, ContentControl cc, Canvas canShowPos)
+        {
+            bool on = ((CheckBox)sender).IsChecked == true;
+            cc.Style = on ? (Style)FindResource("TemplateStyleOn") : null;
+            if (canShowPos == null)
+                return;
+
+            foreach (TextBlock old in canShowPos.Children.OfType<TextBlock>().ToList())
+                canShowPos.Children.Remove(old);
+            if (on)
+            {
+                TextBlock tbPos = new TextBlock();
+                tbPos.SetBinding(Canvas.LeftProperty, new System.Windows.Data.Binding() { Source = cc, Path = new PropertyPath(Canvas.LeftProperty) });
+                tbPos.SetBinding(Canvas.TopProperty, new System.Windows.Data.Binding() { Source = cc, Path = new PropertyPath(Canvas.TopProperty) });
+                DependencyProperty[] props = { Canvas.LeftProperty, Canvas.TopProperty, FrameworkElement.WidthProperty, FrameworkElement.HeightProperty };
+                string[] labels = { "PosX", "PosY", "Width", "Height" };
+                for (int i = 0; i < props.Length; i++)
+                {
+                    System.Windows.Documents.Run r = new System.Windows.Documents.Run();
+                    r.SetBinding(System.Windows.Documents.Run.TextProperty, new System.Windows.Data.Binding() { Source = cc, Path = new PropertyPath(props[i]), Mode = System.Windows.Data.BindingMode.OneWay, Converter = new Converters.DoubleToSubStringPlusStringConverter(), ConverterParameter = labels[i] });
+                    tbPos.Inlines.Add(r);
+                    tbPos.Inlines.Add(" ");
+                }
+                canShowPos.Children.Add(tbPos);
+            }
         }
 
         private void _cbArrowLeftShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucLeft, MainTFT._canArrowLeftTbShowPos);
         }
 
         private void _cbArrowRightShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucRight, MainTFT._canArrowRightTbShowPos);
         }
 
         private void _cbWfArrowShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucArrowWf, MainTFT._canArrowWfTbShowPos);
         }
 
         private void _cbFloorShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucDesignation, null);
         }
 
         private void _cbFloorTextShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucFloorText, MainTFT._canFloorCommentTbShowPos);
         }
 
+        /// <summary>
+        /// The box and the list of called floors in it.
+        /// </summary>
         private void _cbDestCallBoxShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucCanDestCallBox, MainTFT._canDestCallBoxShowPos);
+            ShowLayout(sender, MainTFT._ucCanDestCallView, MainTFT._canDestCallViewShowPos);
         }
 
         private void _cbEventBasedTextShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucEventText, MainTFT._canEventTbShowPosNew);
         }
 
         private void _cbEventEBTShowLayoutPic_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._eventBox._ccEventTbShowImgPos, MainTFT._eventBox._canEventTbShowImgPos);
         }
 
         private void _cbEventEBTShowLayoutText_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._eventBox._ccEventTbShowTbPo, MainTFT._eventBox._canEventTbShowTbPos);
         }
 
         private void _cbSlideShowShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT._ucSlideShow, null);
         }
 
         private void _cbBWShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT.EMFunc.ccBW, MainTFT.EMFunc._canBWShowPos);
         }
 
         private void _cbBSShowLayout_Click(object sender, RoutedEventArgs e)
         {
+            ShowLayout(sender, MainTFT.EMFunc.ccBS, MainTFT.EMFunc._canBSShowPos);
         }
         #endregion
 

@@ -10,11 +10,11 @@ namespace IxleTec.Converters
       #region IValueConverter Members
 
       /// <summary>
-      /// true gives 180 and false or null gives 0, as an int.
+      /// true gives 180 and false or null gives 0, as the double an Angle takes.
       /// </summary>
       public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
       {
-         int intRetVal = 0;
+         double intRetVal = 0;
 
          if (value != null)
          {

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Resources;
 
 namespace IxleTec.UserControls
@@ -20,6 +21,45 @@ namespace IxleTec.UserControls
             // Subscribed after InitializeComponent so the named elements exist when a call
             // arrives.
             SetDesignByOrientationDelegate += SetDesignByOrientation;
+            SetBindings();
+        }
+
+        /// <summary>
+        /// The car's data and safety advice of the project (the DataContext), each shown by its
+        /// ...Visible flag, and the "please wait"/"please speak" pictures from EbtImagePath.
+        /// </summary>
+        private void SetBindings()
+        {
+            BooleanToVisibilityConverter boolToVis = new BooleanToVisibilityConverter();
+            textBox1.SetBinding(TextBox.TextProperty, "MaxPersons");
+            Stack.SetBinding(VisibilityProperty, new Binding("MaxPersonsVisible") { Converter = boolToVis });
+            tbWeight.SetBinding(TextBox.TextProperty, "MaxWeight");
+            stpWeight.SetBinding(VisibilityProperty, new Binding("MaxWeightVisible") { Converter = boolToVis });
+            textBox3.SetBinding(TextBox.TextProperty, "Manufacturer");
+            textBox3.SetBinding(VisibilityProperty, new Binding("ManufacturerIsVisible") { Converter = boolToVis });
+            textBox5.SetBinding(TextBox.TextProperty, "FabrikNr");
+            textBox5.SetBinding(VisibilityProperty, new Binding("FabrikNrIsVisible") { Converter = boolToVis });
+            textBox6.SetBinding(TextBox.TextProperty, "YearOfConstruction");
+            textBox6.SetBinding(VisibilityProperty, new Binding("ConstructionVisible") { Converter = boolToVis });
+            textBox7.SetBinding(TextBox.TextProperty, "YaerOfReconstruction");
+            textBox7.SetBinding(VisibilityProperty, new Binding("ReconstructionVisible") { Converter = boolToVis });
+            // Each advice with its other-language line below it.
+            MultiBinding advice1 = new MultiBinding { StringFormat = "{0}\n{1}", Mode = BindingMode.OneWay };
+            advice1.Bindings.Add(new Binding("SecurityAdvice_1"));
+            advice1.Bindings.Add(new Binding("SecurityAdvice_1a"));
+            textBox9.SetBinding(TextBox.TextProperty, advice1);
+            stpConstruction.SetBinding(VisibilityProperty, new Binding("SecurityAdvice_1Visible") { Converter = boolToVis });
+            MultiBinding advice2 = new MultiBinding { StringFormat = "{0}\n{1}", Mode = BindingMode.OneWay };
+            advice2.Bindings.Add(new Binding("SecurityAdvice_2"));
+            advice2.Bindings.Add(new Binding("SecurityAdvice_2a"));
+            tbSecAd2.SetBinding(TextBox.TextProperty, advice2);
+            grdEmText.SetBinding(VisibilityProperty, new Binding("SecurityAdvice_2Visible") { Converter = boolToVis });
+
+            // The converter gives the picture's path as text; the Image reads it through Tag.
+            imgBitteWarten.SetBinding(TagProperty, new Binding("bwImage") { Converter = new Converters.EventImageToFullPathConverter() });
+            imgBitteWarten.SetBinding(Image.SourceProperty, new Binding("Tag") { RelativeSource = RelativeSource.Self });
+            imgBitteSprechen.SetBinding(TagProperty, new Binding("bsImage") { Converter = new Converters.EventImageToFullPathConverter() });
+            imgBitteSprechen.SetBinding(Image.SourceProperty, new Binding("Tag") { RelativeSource = RelativeSource.Self });
         }
 
         #region Funktionen für EM

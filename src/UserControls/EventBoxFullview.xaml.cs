@@ -13,6 +13,7 @@ namespace IxleTec.UserControls
             if (!DesignerProperties.GetIsInDesignMode(this))
             {
                 InitializeComponent();
+                EventBox.BindEventText(tbStateTxt, borderSpecialAreaImage);
             }
         }
     }
