@@ -664,6 +664,8 @@ namespace IxleTec
         public GradientPropsInput()
         {
             InitializeComponent();
+            // The colours to choose from, as in the window's other colour combo boxes.
+            cbStrokeColor1.ItemsSource = cbStrokeColor2.ItemsSource = cbFillColor1.ItemsSource = cbFillColor2.ItemsSource = Window1.ColorNames;
             // Window1.GPStore is reached through the type, so every GradientPropsInput copies into
             // and pastes from the same store.
             this.GlobalStore = Window1.GPStore;

@@ -113,7 +113,6 @@ namespace IxleTec
             ImageBrush bgImage = new ImageBrush ();
             BindingOperations.SetBinding ( bgImage, ImageBrush.ImageSourceProperty, new Binding ( "Tag" ) { Source = _cvsBackground } );
             _cvsBackground.Background = bgImage;
-            _cvsBackground.SetBinding ( UIElement.VisibilityProperty, new Binding ( "HasFullBgImage" ) { Converter = new BooleanToVisibilityConverter () } );
 
             BindTextPath ( otFloorText1, "State.CurrentFloorText1", "FloorTextTxtProps" );
             BindTextPath ( otFloorText2, "State.CurrentFloorText2", "FloorTextTxtProps" );
