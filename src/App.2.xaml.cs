@@ -344,6 +344,9 @@ namespace IxleTec
         public NumericUpDown()
         {
             Child = new System.Windows.Forms.NumericUpDown();
+            // The inner control's own Maximum is 100; a default never runs MaximumChangedCallback,
+            // so without this a bound Value above 100 throws ArgumentOutOfRangeException.
+            InnerNumericUpDown.Maximum = Maximum;
             InnerNumericUpDown.Name = String.Format("{0}_InnerNumericUpDown", Name);
             this.InnerNumericUpDown.ValueChanged += new EventHandler(this.InnerNumericUpDown_ValueChanged);
         }

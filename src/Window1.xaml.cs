@@ -755,6 +755,9 @@ namespace IxleTec
         private void Window_1_Loaded(object sender, RoutedEventArgs e)
         {
             ((App)Application.Current).splash.Close();
+            // The splash was the first window and so the main window; closing it leaves none, and
+            // MessageBox.Show(Application.Current.MainWindow, ...) would throw.
+            Application.Current.MainWindow = this;
             if (AutoUpdateUrl != string.Empty)
             {
                 AutoUpdate();
