@@ -1214,6 +1214,8 @@ namespace IxleTec
         {
             string name = ((RadioButton)sender).Name.Substring(2);
             ArrowProps arrow = eazProject.State.CurrentArrow;
+            // Only a new shape is shared; checking the shape of the arrow just chosen or loaded is not.
+            bool newShape = arrow.ArrowName != name;
             arrow.ArrowName = name;
             if (arrow == eazProject.ArrowPropWf)
             {
@@ -1221,7 +1223,7 @@ namespace IxleTec
                 eazProject.ArrowPropWf_L.ArrowName = hasHalves ? name + "_L" : name;
                 eazProject.ArrowPropWf_R.ArrowName = hasHalves ? name + "_R" : name;
             }
-            if (_cbSameArrowType.IsChecked == true && (arrow == eazProject.ArrowPropUp || arrow == eazProject.ArrowPropDn))
+            if (newShape && _cbSameArrowType.IsChecked == true && (arrow == eazProject.ArrowPropUp || arrow == eazProject.ArrowPropDn))
             {
                 eazProject.ArrowPropUp.ArrowName = name;
                 eazProject.ArrowPropDn.ArrowName = name;
