@@ -103,8 +103,7 @@ namespace IxleTec
         /// </summary>
         public void SetCurrentProject(TEazProject p)
         {
-            Base_Width = (p.HasEazTft110 || p.HasEazTft210) ? 800 : 320;
-            Base_Height = p.HasEazTft110 ? 480 : (p.HasEazTft210 ? 600 : 240);
+            SetBaseSize(p.HasEazTft110, p.HasEazTft210);
             eazProject = p;
             SetEazProjectCurrentState(p, UILanguage);
             // The arrow buttons show the project's up arrow and its shape before the narrow-arrows
@@ -129,8 +128,7 @@ namespace IxleTec
         /// </summary>
         public void SetTypeAndOrientation(string TftKey)
         {
-            Base_Width = (TftKey.Contains("_110_") || TftKey.Contains("_210_")) ? 800 : 320;
-            Base_Height = TftKey.Contains("_110_") ? 480 : (TftKey.Contains("_210_") ? 600 : 240);
+            SetBaseSize(TftKey.Contains("_110_"), TftKey.Contains("_210_"));
             TEazProject p = EazProject_LoadFromFile(ExePath + TftKey + ".xml");
             p.LoadedFromFileName = "";
             p.HasEazTft = TftKey.StartsWith("default_TFT_Hor") || TftKey.StartsWith("default_TFT_Ver");
@@ -140,6 +138,16 @@ namespace IxleTec
             p.Width = TftKey.EndsWith("_Ver") ? Base_Height : Base_Width;
             p.Height = TftKey.EndsWith("_Ver") ? Base_Width : Base_Height;
             SetCurrentProject(p);
+        }
+
+        /// <summary>
+        /// Base size of the display type, horizontal: Tft110 800x480, Tft210 800x600, WeltadexTft and
+        /// Tft45 320x240.
+        /// </summary>
+        private static void SetBaseSize(bool Tft110, bool Tft210)
+        {
+            Base_Width = (Tft110 || Tft210) ? 800 : 320;
+            Base_Height = Tft110 ? 480 : (Tft210 ? 600 : 240);
         }
 
         /// <summary>
@@ -947,8 +955,7 @@ namespace IxleTec
             eazProject.HasEazTft110 = tftNew == "Tft110";
             eazProject.HasEazTft45 = tftNew == "Tft45";
             eazProject.HasEazTft210 = tftNew == "Tft210";
-            Base_Width = (tftNew == "Tft110" || tftNew == "Tft210") ? 800 : 320;
-            Base_Height = tftNew == "Tft110" ? 480 : (tftNew == "Tft210" ? 600 : 240);
+            SetBaseSize(tftNew == "Tft110", tftNew == "Tft210");
             eazProject.Width = vertical ? Base_Height : Base_Width;
             eazProject.Height = vertical ? Base_Width : Base_Height;
         }
