@@ -1240,7 +1240,6 @@ namespace IxleTec
         private void _cbAnimation_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             eazProject.AnimationState = _cbAnimation.SelectedIndex;
-            animationstate3or4 = _cbAnimation.SelectedIndex == 3 || _cbAnimation.SelectedIndex == 4;
         }
 
         /// <summary>

@@ -2,6 +2,7 @@
 // callers in IxleTec (Window1.xaml.cs ReadProgramIniSettings), not from the real code. Only the
 // members the code calls; the reading is handed on to the package ini-parser-netstandard.
 using System.IO;
+using System.Text;
 using IniParser;
 using IniParser.Model;
 
@@ -18,7 +19,7 @@ namespace Ini
 
         public IniFile(string path)
         {
-            _data = File.Exists(path) ? new FileIniDataParser().ReadFile(path) : new IniData();
+            _data = File.Exists(path) ? new FileIniDataParser().ReadFile(path, Encoding.Default) : new IniData();
         }
 
         /// <summary>

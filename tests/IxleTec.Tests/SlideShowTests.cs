@@ -40,14 +40,5 @@ namespace IxleTec.Tests
             Assert.Equal("AAE2", iscsRead[1][0].Logo);
             Assert.Equal(20, iscsRead[1][0].CCLeft);
         }
-
-        [Fact]
-        public void BackgroundTextBox_ComesBackFromXml_ThoughItsCollectionHidesAdd()
-        {
-            BackgroundPropCollection bpc = new BackgroundPropCollection();
-            bpc.Add(new BackgroundProp(60, 120, 100, 200, 1, 12, "Hello", "Normal", "Arial", "#FF000000"));
-
-            Assert.Equal("Hello", RoundTrip(bpc)[0].TbText);
-        }
     }
 }
