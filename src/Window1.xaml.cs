@@ -1615,21 +1615,16 @@ namespace IxleTec
         /// <summary>
         /// DynTextBox for a text box of the background (Sl "") or of a slide (Sl "Sl"): its bindings
         /// name _sldBmp, _cbxBmpTbColor, _cbxFontsWeight and _cbxFontType (with Sl). The box lives in
-        /// MainTFT, where these names are not known, so each binding takes the named control as its
-        /// source instead.
+        /// MainTFT, where these names are not known, so each binding is replaced by a new one that
+        /// takes the named control as its source (a Binding with an ElementName takes no Source).
         /// </summary>
         private DynTextBox NewDynTextBox(int Tag, string Text, string Sl)
         {
             DynTextBox dyn = new DynTextBox((Style)FindResource("TemplateStyleOn"), Tag.ToString(), Text, TextWrapping.Wrap, "_sldBmp" + Sl, "_cbxBmpTbColor" + Sl, "_cbxFontsWeight" + Sl, "_cbxFontType" + Sl);
-            System.Windows.Data.Binding[] bindings = { dyn.bFntSize, dyn.bForeground, dyn.bFontWeight, dyn.bFontType };
-            PropertyPath[] paths = { dyn.ppFntSize, dyn.ppForeground, dyn.ppFontWeight, dyn.ppFontType };
-            for (int i = 0; i < bindings.Length; i++)
-            {
-                object control = FindName(bindings[i].ElementName);
-                bindings[i].ElementName = null;
-                bindings[i].Source = control;
-                bindings[i].Path = paths[i];
-            }
+            dyn.bFntSize = new System.Windows.Data.Binding { Source = FindName(dyn.bFntSize.ElementName), Path = dyn.ppFntSize };
+            dyn.bForeground = new System.Windows.Data.Binding { Source = FindName(dyn.bForeground.ElementName), Path = dyn.ppForeground };
+            dyn.bFontWeight = new System.Windows.Data.Binding { Source = FindName(dyn.bFontWeight.ElementName), Path = dyn.ppFontWeight };
+            dyn.bFontType = new System.Windows.Data.Binding { Source = FindName(dyn.bFontType.ElementName), Path = dyn.ppFontType };
             return dyn;
         }
 
