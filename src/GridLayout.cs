@@ -648,7 +648,14 @@ namespace IxleTec
                 fx = 1 / fx;
                 fy = 1 / fy;
             }
+            Scale(fx, fy);
+        }
 
+        /// <summary>
+        /// Widths and X positions by fx, heights and Y positions by fy.
+        /// </summary>
+        public void Scale(double fx, double fy)
+        {
             CanFloorWindowWidth *= fx; CanFloorWindowHeight *= fy; CanFloorWindowPosX *= fx; CanFloorWindowPosY *= fy;
             CanFloorCommentWidth *= fx; CanFloorCommentHeight *= fy; CanFloorCommentPosX *= fx; CanFloorCommentPosY *= fy;
             CanArrowLeftWidth *= fx; CanArrowLeftHeight *= fy; CanArrowLeftPosX *= fx; CanArrowLeftPosY *= fy;

@@ -120,6 +120,7 @@ namespace IxleTec
             rbVertical.IsChecked = p.Width < p.Height;
             SetOrientationInEmFunc();
             ShowSlideShow();
+            ApplyZoom();
         }
 
         /// <summary>
@@ -137,6 +138,9 @@ namespace IxleTec
             p.HasEazTft210 = TftKey.Contains("_210_");
             p.Width = TftKey.EndsWith("_Ver") ? Base_Height : Base_Width;
             p.Height = TftKey.EndsWith("_Ver") ? Base_Width : Base_Height;
+            // The defaults are laid out for 320x240 horizontal; a template is kept as it is.
+            if (!File.Exists(ExePath + TftKey + ".xml"))
+                p.GridLayout.Scale(p.Width / 320.0, p.Height / 240.0);
             SetCurrentProject(p);
         }
 
@@ -931,7 +935,18 @@ namespace IxleTec
         /// </summary>
         private void rBSize_Checked(object sender, RoutedEventArgs e)
         {
-            double zoom = sender == rBSize3 ? 2 : (sender == rBSize2 ? 1.5 : 1);
+            ApplyZoom();
+        }
+
+        /// <summary>
+        /// The checked zoom for the project's current size; before a zoom is chosen the preview box
+        /// fills its space.
+        /// </summary>
+        private void ApplyZoom()
+        {
+            double zoom = rBSize3.IsChecked == true ? 2 : (rBSize2.IsChecked == true ? 1.5 : (rBSize1.IsChecked == true ? 1 : 0));
+            if (zoom == 0)
+                return;
             vbEaz.Width = eazProject.Width * zoom;
             vbEaz.Height = eazProject.Height * zoom;
         }
@@ -958,6 +973,8 @@ namespace IxleTec
             SetBaseSize(tftNew == "Tft110", tftNew == "Tft210");
             eazProject.Width = vertical ? Base_Height : Base_Width;
             eazProject.Height = vertical ? Base_Width : Base_Height;
+            SetOrientationInEmFunc();
+            ApplyZoom();
         }
 
         /// <summary>
@@ -969,6 +986,7 @@ namespace IxleTec
                 return;
             eazProject.Width = Base_Width;
             eazProject.Height = Base_Height;
+            ApplyZoom();
         }
 
         private void rbHorizontal_Click(object sender, RoutedEventArgs e)
@@ -984,6 +1002,7 @@ namespace IxleTec
                 return;
             eazProject.Width = Base_Height;
             eazProject.Height = Base_Width;
+            ApplyZoom();
         }
 
         private void rbVertical_Click(object sender, RoutedEventArgs e)

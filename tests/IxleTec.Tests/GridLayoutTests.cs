@@ -25,5 +25,18 @@ namespace IxleTec.Tests
 
             Assert.Equal(new[] { 80.0, 180.0, 240.0, 180.0 }, new[] { g.CanArrowLeftWidth, g.CanArrowLeftHeight, g.CanArrowRightPosX, g.UcEventTextPosY });
         }
+
+        /// <summary>
+        /// A new default_TFT_210_Ver project without a template: the 320x240 defaults take 600x800.
+        /// </summary>
+        [Fact]
+        public void Scale_DefaultsToTft210Vertical_PutsTheRightArrowAndEventTextAtTheEdges()
+        {
+            GridLayout g = new GridLayout();
+
+            g.Scale(600 / 320.0, 800 / 240.0);
+
+            Assert.Equal(new[] { 450.0, 150.0, 600.0, 200.0 }, new[] { g.CanArrowRightPosX, g.CanArrowRightWidth, g.UcEventTextPosY, g.UcEventTextHeight });
+        }
     }
 }
