@@ -482,8 +482,18 @@ namespace IxleTec
             SetControls ();
         }
 
+        /// <summary>
+        /// A right click on an element with its own context menu (the arrows, BW and BS) leaves it to
+        /// that menu, which opens on the button's release; elsewhere on the display it opens
+        /// AddRemoveObjects.
+        /// </summary>
         private void borderTFT_MouseRightButtonDown ( object sender, MouseButtonEventArgs e )
         {
+            for ( DependencyObject d = e.OriginalSource as DependencyObject; d != null && d != borderTFT; d = d is Visual ? VisualTreeHelper.GetParent ( d ) : LogicalTreeHelper.GetParent ( d ) )
+            {
+                if ( d is FrameworkElement && ( (FrameworkElement)d ).ContextMenu != null )
+                    return;
+            }
             UserControls.AddRemoveObjects arObjects = new UserControls.AddRemoveObjects();
             arObjects.ShowDialog ();
         }

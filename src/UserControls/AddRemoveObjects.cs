@@ -16,9 +16,12 @@ namespace IxleTec.UserControls
             SetCheckBoxes(GetObjectStates());
         }
 
+        /// <summary>
+        /// The check boxes apply their states as they are clicked; OK only closes.
+        /// </summary>
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-
+            Close();
         }
 
         public bool[] GetCheckBoxStates()
