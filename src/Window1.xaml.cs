@@ -105,6 +105,8 @@ namespace IxleTec
         {
             SetBaseSize(p.HasEazTft110, p.HasEazTft210);
             eazProject = p;
+            p.ArrowPropWf.PropertyChanged += ArrowPropWf_PropertyChanged;
+            ArrowPropWf_PropertyChanged(null, null);
             SetEazProjectCurrentState(p, UILanguage);
             // The arrow buttons show the project's up arrow and its shape before the narrow-arrows
             // check box follows the project and applies the checked shape again.
@@ -1231,10 +1233,9 @@ namespace IxleTec
         }
 
         /// <summary>
-        /// The current arrow takes the radio button's name without "rb". The waiting arrow also sets
-        /// its left and right halves, as loading an old project does; with the same arrow shape the
-        /// up and down arrows take the same name. e is not read: CheckBoxPfeiltyp_Checked/_Unchecked
-        /// pass null.
+        /// The current arrow takes the radio button's name without "rb" (the waiting arrow's halves
+        /// follow it, see ArrowPropWf_PropertyChanged); with the same arrow shape the up and down
+        /// arrows take the same name. e is null only from CheckBoxPfeiltyp_Checked/_Unchecked.
         /// </summary>
         private void rbArrow_Checked(object sender, RoutedEventArgs e)
         {
@@ -1243,16 +1244,33 @@ namespace IxleTec
             // Only a new shape is shared; checking the shape of the arrow just chosen or loaded is not.
             bool newShape = arrow.ArrowName != name;
             arrow.ArrowName = name;
-            if (arrow == eazProject.ArrowPropWf)
-            {
-                bool hasHalves = Application.Current.TryFindResource(name + "_L") != null;
-                eazProject.ArrowPropWf_L.ArrowName = hasHalves ? name + "_L" : name;
-                eazProject.ArrowPropWf_R.ArrowName = hasHalves ? name + "_R" : name;
-            }
             if (newShape && _cbSameArrowType.IsChecked == true && (arrow == eazProject.ArrowPropUp || arrow == eazProject.ArrowPropDn))
             {
                 eazProject.ArrowPropUp.ArrowName = name;
                 eazProject.ArrowPropDn.ArrowName = name;
+            }
+            // After the swap every arrow reads its shape from the new dictionary again.
+            if (e == null)
+                foreach (ArrowProps a in new[] { eazProject.ArrowPropUp, eazProject.ArrowPropDn, eazProject.ArrowPropWf, eazProject.ArrowPropWfUp, eazProject.ArrowPropWfDn })
+                    a.ArrowName = a.ArrowName;
+        }
+
+        /// <summary>
+        /// The preview draws the waiting arrow from its halves. As the load code makes them, they are
+        /// ArrowPropWf but for their names ("_L"/"_R" where such a shape exists), and so they stay
+        /// while it is edited; they share its gradients, so colour edits reach them as well.
+        /// </summary>
+        private void ArrowPropWf_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            ArrowProps wf = eazProject.ArrowPropWf;
+            bool hasHalves = Application.Current.TryFindResource(wf.ArrowName + "_L") != null;
+            foreach (ArrowProps half in new[] { eazProject.ArrowPropWf_L, eazProject.ArrowPropWf_R })
+            {
+                foreach (PropertyInfo pi in typeof(ArrowProps).GetProperties().Where(pi => pi.CanWrite && pi.Name != "ArrowName"))
+                    pi.SetValue(half, pi.GetValue(wf, null), null);
+                half.ArrowName = hasHalves ? wf.ArrowName + (half == eazProject.ArrowPropWf_L ? "_L" : "_R") : wf.ArrowName;
+                // The gradient setters announce nothing: every binding on the half reads it again.
+                half.OnPropertyChanged(new System.ComponentModel.PropertyChangedEventArgs(""));
             }
         }
 
