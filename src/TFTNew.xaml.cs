@@ -142,14 +142,18 @@ namespace IxleTec
             BindingOperations.SetBinding ( viewShowPos, TranslateTransform.YProperty, new Binding ( "DataContext.GridLayout.CanDestCallBoxPosY" ) { Source = this } );
             _canDestCallViewShowPos.RenderTransform = viewShowPos;
 
-            // Date of the current event text (Format only makes it read again).
-            MultiBinding date = new MultiBinding { Converter = new Converters.DateStringConverter () };
-            date.Bindings.Add ( new Binding ( "State.CurrentEbt" ) );
-            date.Bindings.Add ( new Binding ( "DateTimeProp" ) );
-            date.Bindings.Add ( new Binding ( "DateTimeProp.Format" ) );
-            tbStateTxtDate.SetBinding ( TextBlock.TextProperty, date );
-            tbStateTxtDate.SetBinding ( TextBlock.ForegroundProperty, "State.CurrentEbt.FgColor" );
-            tbStateTxtDate.SetBinding ( TextBlock.FontFamilyProperty, "State.CurrentEbt.FntName" );
+            // Date of the current event text and, for the same text, the time (Format only makes
+            // them read again).
+            foreach ( TextBlock tb in new[] { tbStateTxtDate, tbStateTxtTime } )
+            {
+                MultiBinding date = new MultiBinding { Converter = new Converters.DateStringConverter (), ConverterParameter = tb == tbStateTxtTime ? "Time" : null };
+                date.Bindings.Add ( new Binding ( "State.CurrentEbt" ) );
+                date.Bindings.Add ( new Binding ( "DateTimeProp" ) );
+                date.Bindings.Add ( new Binding ( "DateTimeProp.Format" ) );
+                tb.SetBinding ( TextBlock.TextProperty, date );
+                tb.SetBinding ( TextBlock.ForegroundProperty, "State.CurrentEbt.FgColor" );
+                tb.SetBinding ( TextBlock.FontFamilyProperty, "State.CurrentEbt.FntName" );
+            }
 
             _LwText.SetBinding ( TextBox.TextProperty, new Binding ( "LevelWindowProp.LwFormat" ) { Mode = BindingMode.OneWay } );
             _LwText.SetBinding ( Control.ForegroundProperty, "LevelWindowProp.FgColor" );

@@ -59,6 +59,12 @@ namespace IxleTec.Converters
 
          }
 
+         // ConverterParameter "Time": the current time (hours and minutes) where the date shows.
+         if (result != "" && parameter as string == "Time")
+         {
+            result = System.DateTime.Now.ToString("HH:mm");
+         }
+
          return result;
 
       }
