@@ -1266,7 +1266,7 @@ namespace IxleTec
             bool hasHalves = Application.Current.TryFindResource(wf.ArrowName + "_L") != null;
             foreach (ArrowProps half in new[] { eazProject.ArrowPropWf_L, eazProject.ArrowPropWf_R })
             {
-                foreach (PropertyInfo pi in typeof(ArrowProps).GetProperties().Where(pi => pi.CanWrite && pi.Name != "ArrowName"))
+                foreach (PropertyInfo pi in typeof(ArrowProps).GetProperties().Where(p => p.CanWrite && p.Name != "ArrowName"))
                     pi.SetValue(half, pi.GetValue(wf, null), null);
                 half.ArrowName = hasHalves ? wf.ArrowName + (half == eazProject.ArrowPropWf_L ? "_L" : "_R") : wf.ArrowName;
                 // The gradient setters announce nothing: every binding on the half reads it again.
