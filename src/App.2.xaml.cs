@@ -120,14 +120,14 @@ namespace IxleTec
         }
 
         /// <summary>
-        /// Right is compared before left, so the file with the later LastWriteTime sorts first.
+        /// Ascending puts the file with the earlier LastWriteTime first, descending the later one.
         /// Both items must be FileInfo; anything else ends in a NullReferenceException.
         /// </summary>
         int IComparer.Compare(object x, object y)
         {
             FileInfo fileInfoLeft = x as FileInfo;
             FileInfo fileInfoRight = y as FileInfo;
-            return DateTime.Compare(fileInfoRight.LastWriteTime, fileInfoLeft.LastWriteTime);
+            return m_greater * DateTime.Compare(fileInfoLeft.LastWriteTime, fileInfoRight.LastWriteTime);
         }
     }
 
