@@ -16,15 +16,15 @@ namespace IxleTec.Converters
 
       public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
       {
-         // A null value passes this test and then fails in GetImageFromString; only "" returns
-         // null.
-         if ((string)value != "")
+         // A null or "" value returns null.
+         if (!String.IsNullOrEmpty((string)value))
          {
             // Decodes to a System.Drawing image, then re-encodes it so WPF can read it as a
             // BitmapImage.
             Image img = ImageToString.GetImageFromString((string)value);
             ImageConverter converter = new ImageConverter();
             byte[] array = (byte[])converter.ConvertTo(img, typeof(byte[]));
+            img.Dispose();
             BitmapImage bitmap = new BitmapImage();
             bitmap.BeginInit();
             bitmap.StreamSource = new MemoryStream(array);
