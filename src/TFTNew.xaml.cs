@@ -306,7 +306,7 @@ namespace IxleTec
                         if ( c.ActualWidth + (int)Canvas.GetLeft(c) > parent.ActualWidth ) 
                         {
                             if ( c.ActualWidth < parent.ActualWidth )
-                                c.SetValue ( Canvas.LeftProperty, parent.Width - c.ActualWidth );
+                                c.SetValue ( Canvas.LeftProperty, parent.ActualWidth - c.ActualWidth );
                             else
                                 c.SetValue ( Canvas.LeftProperty, (double)0 );
 
@@ -317,7 +317,7 @@ namespace IxleTec
                         {
                             // Right arrow flush with the parent's right edge, rounded to whole
                             // pixels.
-                            c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.Width - c.ActualWidth));          
+                            c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.ActualWidth - c.ActualWidth));          
                             
                         }
                         else if ( c.Name == "_ucLeft" )
@@ -328,7 +328,7 @@ namespace IxleTec
                         {
                             // Example: parent 300, control 101 wide gives 150 - 50.5 = 99.5, which
                             // Math.Round turns into 100.
-                            c.SetValue ( Canvas.LeftProperty, Math.Round ( parent.Width / 2 - c.ActualWidth / 2 ) );
+                            c.SetValue ( Canvas.LeftProperty, Math.Round ( parent.ActualWidth / 2 - c.ActualWidth / 2 ) );
                             
                         }
                         else if ( c.Name == "_ucEventText" )
@@ -395,7 +395,7 @@ namespace IxleTec
                     Control parent     =  IxleTec.UserControls.MoveThumb.GetParentControl(c);
                     if ( parent != null && c.Name == controlName )
                     {
-                        c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.Width / 2 - c.ActualWidth / 2 )); 
+                        c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.ActualWidth / 2 - c.ActualWidth / 2 )); 
                     }
                 }
             }

@@ -125,7 +125,7 @@ namespace OutlineText
         [System.ComponentModel.Category("Appearance")]
         public string Text
         {
-            get { return (string)GetValue(TextProperty); }
+            get { return (string)GetValue(TextProperty) ?? string.Empty; }
             set { SetValue(TextProperty, value); }
         }
 

@@ -101,8 +101,8 @@ namespace IxleTec.UserControls
         public static Control GetParentControl(DependencyObject child)
             {
                 // Walks up past non-Control visuals such as Panel and Border. Returns null when no
-                // Control lies above.
-                DependencyObject parent = VisualTreeHelper.GetParent(child);
+                // Control lies above, or for a null child.
+                DependencyObject parent = child == null ? null : VisualTreeHelper.GetParent(child);
 
                 if (parent == null)
                 {

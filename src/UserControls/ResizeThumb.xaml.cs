@@ -141,7 +141,7 @@ namespace IxleTec.UserControls
         public static Control GetParentControl(DependencyObject child)
         {
             // Same walk as MoveThumb.GetParentControl.
-            DependencyObject parent = VisualTreeHelper.GetParent(child);
+            DependencyObject parent = child == null ? null : VisualTreeHelper.GetParent(child);
 
             if (parent == null)
             {
