@@ -176,8 +176,8 @@ namespace IxleTec
             if(fileInfoObj.Exists)
             {
                 XmlSerializer xmlDataSerializationObj = new XmlSerializer(typeof(TEazProject));
-                FileStream fileStrmObj = new FileStream(FileName, FileMode.Open);
-                p = (TEazProject)xmlDataSerializationObj.Deserialize(fileStrmObj);
+                using (FileStream fileStrmObj = new FileStream(FileName, FileMode.Open))
+                    p = (TEazProject)xmlDataSerializationObj.Deserialize(fileStrmObj);
                 p.HasBS = false;
                 p.HasBW = false;
                 try
@@ -246,7 +246,7 @@ namespace IxleTec
                     // over.
                     p.GridLayout.CanArrowRightWidth = p.Width - (p.GridLayout.CanArrowLeftWidth + p.GridLayout.CanFloorWindowWidth);
                     p.GridLayout.CanArrowRightPosY = 0;
-                    p.GridLayout.CanArrowRightPosX = p.Width - p.GridLayout.CanArrowLeftWidth;
+                    p.GridLayout.CanArrowRightPosX = p.Width - p.GridLayout.CanArrowRightWidth;
 
                     p.GridLayout.UcEventFullViewTextTbHeight = ConvStringToInt(p.GridLayout.Row_Special);
                     p.GridLayout.UcEventFullViewTextTbWidth = p.Width - 50;
@@ -344,10 +344,6 @@ namespace IxleTec
                 {
                     p.GridLayout.SlSpeed = 1;
                 }
-
-                // The stream is only closed on this path; an exception earlier in the upgrade
-                // leaves the file open.
-                fileStrmObj.Close();
 
                 p.DestCallProp.BackgroundHeader.StrokeWidth = 0;
 

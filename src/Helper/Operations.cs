@@ -110,7 +110,6 @@ namespace IxleTec.Helper
                 new XElement("TEXTBOX_STATES"));
 
 
-            // An empty ObsTextBox never reaches Save, so no file is written.
             for (int i = 0; i < ObsTextBox.Count; i++)
             {
                xDoc.Element("TEXTBOX_STATES").Add(
@@ -126,10 +125,9 @@ namespace IxleTec.Helper
                         new XElement("TBFONTFAMILY", ObsTextBox[i].GetValue(TextBox.FontFamilyProperty)),
                         new XElement("TBFOREGROUND", ObsTextBox[i].GetValue(TextBox.ForegroundProperty))
                         ));
-
-               // Saves after each element, so the file is rewritten once per text box.
-               xDoc.Save(FilePath);
             }
+            // Saved once, also with no text box, so removed boxes do not come back.
+            xDoc.Save(FilePath);
          }
          catch (Exception ex)
          {
