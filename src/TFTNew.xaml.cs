@@ -78,8 +78,8 @@ namespace IxleTec
             SetGridPos ();
 
             // init all delegates
-            AddRemoveObjectsDelegate += AddRemoveObjects;
-            GetObjectsStatesDelegate += GetObjectsStates;
+            AddRemoveObjectsDelegate = AddRemoveObjects;
+            GetObjectsStatesDelegate = GetObjectsStates;
         }
 
         public void CleraWindow()

@@ -717,19 +717,15 @@ namespace IxleTec
 
         /// <summary>
         /// The new row gets the last row's Id plus one. Example: last Id 20 gives 21. On an empty
-        /// list the index -1 throws and the empty catch drops the error, so no row is ever added.
-        /// Ids follow the last row, not the largest Id.
+        /// list the first row gets Id 0. Ids follow the last row, not the largest Id.
         /// </summary>
         public void AddRow()
         {
             try
             {
-                int local_Id = this[this.Count - 1].Id; 
+                int local_Id = this.Count > 0 ? this[this.Count - 1].Id : -1; 
                 local_Id++;
-                this.Add(new EventBasedText());
-                // The Id is set after Add through Items, so the CollectionChanged raised by Add
-                // carries a row whose Id is still 0.
-                this.Items[this.Count - 1].Id = local_Id;
+                this.Add(new EventBasedText() { Id = local_Id });
             }
             catch
             {
