@@ -1362,7 +1362,7 @@ namespace IxleTec
         #region Ereignistexte
         private void _cbEventBasedText_Click(object sender, RoutedEventArgs e)
         {
-            eazProject.HasEventBox = _cbEventBasedText.IsChecked == true ? true : false;
+            eazProject.HasEventBox = _cbEventBasedText.IsChecked == true;
         }
 
         /// <summary>
@@ -1591,8 +1591,7 @@ namespace IxleTec
         /// </summary>
         private void btnClearBackgroundImage_Click(object sender, RoutedEventArgs e)
         {
-            string sureText;
-            ((RootLibrary.WPF.Localization.LocalizeExtension<string>)new RootLibrary.WPF.Localization.LocText("IxleTec:UITxt:SureLoadImage")).ResolveLocalizedValue(out sureText);
+            string sureText = UIText("SureLoadImage");
             if (MessageBox.Show(this, sureText, "Delete Image", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
             {
                 eazProject.BgImage = "";
@@ -1709,7 +1708,7 @@ namespace IxleTec
             string drive = Helper.SDCard.FindRemovableDrive();
             if (drive == null)
             {
-                MessageBox.Show(this, SDText("strNoRemovableDrive"));
+                MessageBox.Show(this, UIText("strNoRemovableDrive"));
                 return;
             }
             try
@@ -1718,10 +1717,10 @@ namespace IxleTec
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
             {
-                MessageBox.Show(this, SDText("strWrongSDPath"));
+                MessageBox.Show(this, UIText("strWrongSDPath"));
                 return;
             }
-            MessageBox.Show(this, SDText("strSDCopyDone"));
+            MessageBox.Show(this, UIText("strSDCopyDone"));
         }
 
         /// <summary>
@@ -1732,10 +1731,10 @@ namespace IxleTec
             string drive = Helper.SDCard.FindRemovableDrive();
             if (drive == null)
             {
-                MessageBox.Show(this, SDText("strNoRemovableDrive"));
+                MessageBox.Show(this, UIText("strNoRemovableDrive"));
                 return;
             }
-            if (MessageBox.Show(this, SDText("strFormatSD"), "SD", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
+            if (MessageBox.Show(this, UIText("strFormatSD"), "SD", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)
             {
                 try
                 {
@@ -1743,17 +1742,17 @@ namespace IxleTec
                 }
                 catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
                 {
-                    MessageBox.Show(this, SDText("strWrongSDPath"));
+                    MessageBox.Show(this, UIText("strWrongSDPath"));
                     return;
                 }
-                MessageBox.Show(this, SDText("strDeleteSD"));
+                MessageBox.Show(this, UIText("strDeleteSD"));
             }
         }
 
         /// <summary>
         /// Message text of the UI language from UITxt.
         /// </summary>
-        private static string SDText(string key)
+        private static string UIText(string key)
         {
             string t;
             ((LocalizeExtension<string>)new LocText("IxleTec:UITxt:" + key)).ResolveLocalizedValue(out t);
