@@ -57,11 +57,7 @@ namespace IxleTec
                 XmlSerializer serializer = new XmlSerializer(typeof(ArrowProps));
                 serializer.Serialize(memStream, this); 
                 memStream.Position = 0; 
-                // This instance is replaced by the result of Deserialize on the next line, so only
-                // that result is returned.
-                ArrowProps objectToReturn = new ArrowProps();
-                objectToReturn = serializer.Deserialize(memStream) as ArrowProps;
-                return objectToReturn; 
+                return serializer.Deserialize(memStream) as ArrowProps;
             } 
         }
 

@@ -69,7 +69,7 @@ namespace IxleTec
                         AvailableXPFonts.Add(s);
                     }
                 }
-                catch (Exception ex) { ex.ToString(); }
+                catch { }
             }
             #endregion
 

@@ -204,11 +204,11 @@ namespace IxleTec
             
             bool[] isVisible = new bool[5];
 
-            isVisible[0] = ( _ucLeft.Visibility          == Visibility.Visible   ? true : false );
-            isVisible[1] = ( _ucRight.Visibility         == Visibility.Visible   ? true : false );
-            isVisible[2] = ( _ucDesignation.Visibility   == Visibility.Visible   ? true : false );
-            isVisible[3] = ( _ucFloorText.Visibility     == Visibility.Visible   ? true : false );
-            isVisible[4] = ( _ucEventText.Visibility     == Visibility.Visible   ? true : false );
+            isVisible[0] = ( _ucLeft.Visibility          == Visibility.Visible );
+            isVisible[1] = ( _ucRight.Visibility         == Visibility.Visible );
+            isVisible[2] = ( _ucDesignation.Visibility   == Visibility.Visible );
+            isVisible[3] = ( _ucFloorText.Visibility     == Visibility.Visible );
+            isVisible[4] = ( _ucEventText.Visibility     == Visibility.Visible );
 
             return isVisible;
         }
@@ -240,13 +240,6 @@ namespace IxleTec
 
         private void _ucLeft_MouseMove ( object sender, MouseEventArgs e )
         {
-            ContentControl ucArrow = new ContentControl();
-            ucArrow = (ContentControl) sender;
-
-          
-            String sbBreite = Convert.ToString ( (int)ucArrow.Height );
-            String sbHoehe = Convert.ToString ( (int)ucArrow.Width );
-            
             
         }
 
@@ -290,7 +283,6 @@ namespace IxleTec
         public void SetControls()
         {
             IEnumerable<Control> controls = FindControls.FindVisualChildren<Control> ( borderTFT );
-            String s = "";
             foreach ( Control c in controls )
             {
                 if ( c != null )
@@ -300,7 +292,6 @@ namespace IxleTec
                     if ( parent != null )
                     {
 
-                        String cName = c.Name;
                         // Example: parent 300 wide, control 80 wide at left 250. 330 > 300, so
                         // left becomes 300 - 80 = 220.
                         if ( c.ActualWidth + (int)Canvas.GetLeft(c) > parent.ActualWidth ) 
@@ -317,7 +308,7 @@ namespace IxleTec
                         {
                             // Right arrow flush with the parent's right edge, rounded to whole
                             // pixels.
-                            c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.ActualWidth - c.ActualWidth));          
+                            c.SetValue ( Canvas.LeftProperty, Math.Round( parent.ActualWidth - c.ActualWidth));          
                             
                         }
                         else if ( c.Name == "_ucLeft" )
@@ -334,14 +325,14 @@ namespace IxleTec
                         else if ( c.Name == "_ucEventText" )
                         {
                             c.SetValue ( Canvas.LeftProperty, (double)0 );
-                            c.SetValue ( FrameworkElement.WidthProperty, (double)parent.Width );
+                            c.SetValue ( FrameworkElement.WidthProperty, parent.Width );
                             // Event box spans the full width and sits on the parent's bottom edge.
-                            c.SetValue ( Canvas.TopProperty, (double)parent.Height - c.ActualHeight );
+                            c.SetValue ( Canvas.TopProperty, parent.Height - c.ActualHeight );
                             
                         }
                         else if ( c.Name == "_ucFloorText" )
                         {
-                            c.SetValue ( FrameworkElement.WidthProperty, (double)parent.Width );
+                            c.SetValue ( FrameworkElement.WidthProperty, parent.Width );
                         }
 
                         // A parent without an explicit Height has Height NaN, and NaN > 0 is
@@ -356,14 +347,6 @@ namespace IxleTec
                             if ( c.ActualHeight > parent.ActualHeight )
                                 c.SetValue ( FrameworkElement.HeightProperty, parent.ActualHeight );
                         }
-
-                        s += "cName: " + cName.PadRight ( 40, ' ' )  
-                            + "; ActualWidth:" + c.ActualWidth.ToString().PadLeft ( 12, ' ' ) 
-                            + "; (int)Canvas.GetLeft(c): " + ((int)Canvas.GetLeft ( c )).ToString().PadLeft ( 12, ' ' ) 
-                            + "; (int)Canvas.GetTop(c): " + ((int)Canvas.GetTop ( c )).ToString().PadLeft ( 12, ' ' ) 
-                            + "; parent.ActualWidth: " + parent.ActualWidth.ToString().PadLeft ( 12, ' ' ) 
-                            + Environment.NewLine;
-
                     }
                 }
             }
@@ -395,7 +378,7 @@ namespace IxleTec
                     Control parent     =  IxleTec.UserControls.MoveThumb.GetParentControl(c);
                     if ( parent != null && c.Name == controlName )
                     {
-                        c.SetValue ( Canvas.LeftProperty, Math.Round( (double)parent.ActualWidth / 2 - c.ActualWidth / 2 )); 
+                        c.SetValue ( Canvas.LeftProperty, Math.Round( parent.ActualWidth / 2 - c.ActualWidth / 2 )); 
                     }
                 }
             }
@@ -579,7 +562,7 @@ namespace IxleTec
 
                 stackPanel.Children.Add ( cc );
 
-                _ucSlideShow.Content = (StackPanel)stackPanel;
+                _ucSlideShow.Content = stackPanel;
             }
             else
             {
@@ -589,16 +572,14 @@ namespace IxleTec
 
         private void tbx_PreviewMouseLeftButtonDown ( object sender, MouseButtonEventArgs e )
         {
-            TextBox tbx = new TextBox ();
-            tbx = (TextBox)sender;
+            TextBox tbx = (TextBox)sender;
             Convert.ToInt32(tbx.Tag);
             
         }
 
         private void mi_Click ( object sender, RoutedEventArgs e )
         {
-            MenuItem mi = new MenuItem ();
-            mi = (MenuItem)sender;
+            MenuItem mi = (MenuItem)sender;
             String toDel = mi.Tag.ToString();
         }
 

@@ -7,7 +7,6 @@ using System.IO;
 using drawing = System.Drawing;
 using IxleTec.Entities;
 using IxleTec.UserControls;
-using RootLibrary.WPF.Localization;
 
 
 
@@ -84,14 +83,14 @@ namespace IxleTec
         private void CheckBoxBW_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             // IsChecked is nullable, and comparing with true maps null to false.
-            eazProject.HasBW = CheckBoxBW.IsChecked == true ? true : false;
+            eazProject.HasBW = CheckBoxBW.IsChecked == true;
         }
         /// <summary>
         /// checkbox Bitte sprechen angeklickt
         /// </summary>
         private void CheckBoxBS_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            eazProject.HasBS = CheckBoxBS.IsChecked == true ? true : false;
+            eazProject.HasBS = CheckBoxBS.IsChecked == true;
         }
         #endregion  
 
@@ -122,8 +121,8 @@ namespace IxleTec
 
             // After the design reload the project flags are taken again from the checkboxes. A
             // null IsChecked counts as not set.
-            eazProject.HasBW = CheckBoxBW.IsChecked == true ? true : false;
-            eazProject.HasBS = CheckBoxBS.IsChecked == true ? true : false;
+            eazProject.HasBW = CheckBoxBW.IsChecked == true;
+            eazProject.HasBS = CheckBoxBS.IsChecked == true;
 
         }
 
@@ -154,8 +153,7 @@ namespace IxleTec
         private void DeleteImage_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             System.Windows.Controls.Button button = (System.Windows.Controls.Button)sender;
-            string sureText;
-            ((LocalizeExtension<string>)new LocText("IxleTec:UITxt:sure")).ResolveLocalizedValue(out sureText);
+            string sureText = UIText("sure");
             if (System.Windows.MessageBox.Show(this, sureText, "Delete Image", MessageBoxButton.YesNo, MessageBoxImage.Question, MessageBoxResult.Yes) == MessageBoxResult.Yes)
             {
                 // Tags 1 to 3 clear a door-state slot and the shown door state, whichever slot was

@@ -406,8 +406,7 @@ namespace IxleTec
                 // backwards keeps RemoveAt from shifting entries that are still to be visited.
                 for (int j = p.EBT.Count - 1; j > 0; j--)
                 {
-                    int event4ID = p.EBT[j].Id;
-                    switch(event4ID)
+                    switch(p.EBT[j].Id)
                     {
                         case  3:
                         case  4:
@@ -1755,7 +1754,7 @@ namespace IxleTec
         private static string UIText(string key)
         {
             string t;
-            ((LocalizeExtension<string>)new LocText("IxleTec:UITxt:" + key)).ResolveLocalizedValue(out t);
+            new LocText("IxleTec:UITxt:" + key).ResolveLocalizedValue(out t);
             return t;
         }
         #endregion

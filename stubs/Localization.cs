@@ -1,5 +1,5 @@
 // Stand-in for the outside localization library RootLibrary.WPF.Localization, written from its
-// callers in IxleTec (Window1.EditorOptions.cs DeleteImage_Click, ViewModel/IxleTecEnumsVMBase.cs), not
+// callers in IxleTec (Window1.xaml.cs UIText, ViewModel/IxleTecEnumsVMBase.cs), not
 // from the real library. Only the members the code calls.
 // A key has the form "Assembly:ResourceFile:Key" (e.g. "IxleTec:UITxt:sure"); it is looked up in
 // the embedded resources "Assembly.Resources.ResourceFile" or "Assembly.ResourceFile" of that loaded

@@ -20,9 +20,7 @@ namespace IxleTec.Converters
          try
          {
             FrameworkElement frm = new FrameworkElement();
-            Style strRes = (Style)frm.FindResource(value.ToString());
-
-            return strRes;
+            return (Style)frm.FindResource(value.ToString());
          }
          catch (Exception e)
          {

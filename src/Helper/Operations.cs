@@ -66,12 +66,10 @@ namespace IxleTec.Helper
       public static ObservableCollection<ContentControl> GetCurObsColImg(int CurSlide, List<ObservableCollection<ContentControl>> LstObsCCImg)
       {
 
-         int intMax = CurSlide;
-
-         if (intMax > 0)
+         if (CurSlide > 0)
          {
 
-            return LstObsCCImg[intMax - 1];
+            return LstObsCCImg[CurSlide - 1];
 
          }
 
@@ -84,12 +82,10 @@ namespace IxleTec.Helper
       public static ObservableCollection<ContentControl> GetCurObsColTb(int CurSlide, List<ObservableCollection<ContentControl>> LstObsCCTb)
       {
 
-         int intMax = CurSlide;
-
-         if (intMax > 0)
+         if (CurSlide > 0)
          {
 
-            return LstObsCCTb[intMax - 1];
+            return LstObsCCTb[CurSlide - 1];
 
          }
 
