@@ -15,7 +15,7 @@ namespace IxleTec
         /// <summary>
         /// Cancel closes the dialog without calling SetTypeAndOrientationDelegate.
         /// </summary>
-        private void Button_Click(object sender, RoutedEventArgs e)
+        private void CancelButton_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
@@ -24,7 +24,7 @@ namespace IxleTec
         /// All the radio buttons share one panel, so they form one group and at most one branch
         /// runs. The order of the checks therefore does not matter.
         /// </summary>
-        private void Button_Click_1(object sender, RoutedEventArgs e)
+        private void OkButton_Click(object sender, RoutedEventArgs e)
         {
             if (this.rbTFT_110_Hor.IsChecked == true)
             {

@@ -59,7 +59,7 @@ namespace IxleTec
         /// <summary>
         /// aktuelle Option anzeigen
         /// </summary>
-        private void Button_Click_1(object sender, System.Windows.RoutedEventArgs e)
+        private void ShowCurrentOption_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             eazProject.StatusX = TEazProject.Status.Option1;
         }
@@ -207,14 +207,14 @@ namespace IxleTec
         /// <summary>
         /// Hintergrundanzeige wird im Grafikeditor ausgeblendet
         /// </summary>
-        private void Button_Click_2(object sender, System.Windows.RoutedEventArgs e)
+        private void HideForeground_Click(object sender, System.Windows.RoutedEventArgs e)
         {
             eazProject.State.ForegroundVisible = false;
         }
         /// <summary>
         /// Hintergrundanzeige wird im Grafikeditor eingeblendet
         /// </summary>
-        private void Button_Click_3(object sender, System.Windows.RoutedEventArgs e)
+        private void ShowForeground_Click(object sender, System.Windows.RoutedEventArgs e)
         {
 
             eazProject.State.ForegroundVisible = true;
@@ -348,10 +348,10 @@ namespace IxleTec
                     // EbtImagePath is joined by plain concatenation, so it has to end with a path
                     // separator.
                     string _newFileName = EbtImagePath + newFile.Name;
-                    FileInfo _FileNameExist = new FileInfo(_newFileName);
+                    FileInfo _targetFile = new FileInfo(_newFileName);
                     // A file of the same name already in EbtImagePath is not overwritten. The copy
                     // already there is read below, not the picked file.
-                    if (!_FileNameExist.Exists)
+                    if (!_targetFile.Exists)
                     {
                         newFile.CopyTo(_newFileName);
                     }
@@ -360,7 +360,7 @@ namespace IxleTec
                     eazProject.bwImage = newFile.Name;
                     // This reads from the copy in EbtImagePath. The whole file is stored in the
                     // project as Base64.
-                    FileStream fileStream = _FileNameExist.OpenRead();
+                    FileStream fileStream = _targetFile.OpenRead();
                     // The length is cast to int, so the picture must be smaller than 2 GB.
                     int length = (int)fileStream.Length;
                     byte[] buffer = new byte[length];
@@ -393,15 +393,15 @@ namespace IxleTec
                 {
                     FileInfo newFile = new FileInfo(openFileDialog.FileName);
                     string _newFileName = EbtImagePath + newFile.Name;
-                    FileInfo _FileNameExist = new FileInfo(_newFileName);
-                    if (!_FileNameExist.Exists)
+                    FileInfo _targetFile = new FileInfo(_newFileName);
+                    if (!_targetFile.Exists)
                     {
                         newFile.CopyTo(_newFileName);
                     }
                     // If a later step fails, bsImage already holds the new name while
                     // bsPictureData keeps its previous value.
                     eazProject.bsImage = newFile.Name;
-                    FileStream fileStream = _FileNameExist.OpenRead();
+                    FileStream fileStream = _targetFile.OpenRead();
                     int length = (int)fileStream.Length;
                     byte[] buffer = new byte[length];
                     fileStream.Read(buffer, 0, length);

@@ -358,10 +358,10 @@ namespace IxleTec
                         // the resolved path stays inside the configured image folder.
                         if (!fileInf.Exists && IsInsideFolder(BgImagePath, fileInf.FullName))
                         {
-                            byte[] strImgData = Convert.FromBase64String(p.BgPictureData);
-                            FileStream fileStreamUpDown = fileInf.OpenWrite();
-                            fileStreamUpDown.Write(strImgData, 0, strImgData.Length);
-                            fileStreamUpDown.Close();
+                            byte[] imgData = Convert.FromBase64String(p.BgPictureData);
+                            FileStream fileStream = fileInf.OpenWrite();
+                            fileStream.Write(imgData, 0, imgData.Length);
+                            fileStream.Close();
                         }
                     }
                     catch { }
@@ -377,10 +377,10 @@ namespace IxleTec
                             FileInfo fileInf = new FileInfo(EbtImagePath + ebt.Image);
                             if (!fileInf.Exists && IsInsideFolder(EbtImagePath, fileInf.FullName))
                             {
-                                byte[] strImgData = Convert.FromBase64String(ebt.ImagePictureData);
-                                FileStream fileStreamUpDown = fileInf.OpenWrite();
-                                fileStreamUpDown.Write(strImgData, 0, strImgData.Length);
-                                fileStreamUpDown.Close();
+                                byte[] imgData = Convert.FromBase64String(ebt.ImagePictureData);
+                                FileStream fileStream = fileInf.OpenWrite();
+                                fileStream.Write(imgData, 0, imgData.Length);
+                                fileStream.Close();
                             }
                         }
                         catch { }
@@ -398,7 +398,7 @@ namespace IxleTec
                 }
 
                 bool has_id20 = false;
-                bool has_id14 = false;
+                bool has_id18 = false;
                 bool has_id19 = false;
                 bool has_no_LON_Arrow = false;
                 bool has_Emergency_Light = false;
@@ -424,8 +424,7 @@ namespace IxleTec
                             }
                         case 18: //Please Speak
                             {
-                                // The flag is named for 14 but records event 18.
-                                has_id14 = true;
+                                has_id18 = true;
                               break;
                             }
                         case 19: //Please Wait
@@ -464,7 +463,7 @@ namespace IxleTec
                 {
                         p.EBT.Add(new EventBasedText(25, "No-LON Arrow", "Messagetext (30 Zeichen) ABCDE", "Messagetext (30 Character) ABC", "WhiteSmoke", "Black", "Arial", 25 * vBase, "", true, true));
                 }
-                if (!has_id14)
+                if (!has_id18)
                 {
                     p.EBT.Add(new EventBasedText(18, "Please Speak", "Bitte Sprechen", "Please Speak", "Navy", "WhiteSmoke", "Arial", 25 * vBase, "", true, true));
                 }
@@ -478,17 +477,17 @@ namespace IxleTec
                 }
 
                 //reorder according to Id
-                ObservableCollection<EventBasedText> x = new ObservableCollection<EventBasedText>(p.EBT.OrderBy(ebts => ebts));
+                ObservableCollection<EventBasedText> sorted = new ObservableCollection<EventBasedText>(p.EBT.OrderBy(ebts => ebts));
 
-                int i4 = 0;
+                int index = 0;
 
-                foreach (EventBasedText b in x)
+                foreach (EventBasedText b in sorted)
                 {
                     // The sorted items are written back by index into the same collection so that
                     // bindings to p.EBT keep the same instance; sorting relies on EventBasedText
                     // being comparable.
-                    p.EBT[i4] = x[i4];
-                    i4++;
+                    p.EBT[index] = sorted[index];
+                    index++;
                 }
             }
             else
@@ -661,37 +660,37 @@ namespace IxleTec
         }
         public void ReadProgramIniSettings()
         {
-            string CurrentFilename = "";
+            string iniValue = "";
             try
             {
                 // Each setting is applied only when present and non-empty, so a missing ini file
                 // or key keeps the existing defaults; any error is ignored.
                 Ini.IniFile ini = new Ini.IniFile(ExePath + "IxleTec.ini");
-                CurrentFilename = ini.IniReadValue("PATH", "PROJECTPATH");
-                if (CurrentFilename != string.Empty)
+                iniValue = ini.IniReadValue("PATH", "PROJECTPATH");
+                if (iniValue != string.Empty)
                 {
-                    if (!CurrentFilename.EndsWith("\\")) CurrentFilename = CurrentFilename + "\\";
-                    ProjectPath = CurrentFilename;
+                    if (!iniValue.EndsWith("\\")) iniValue = iniValue + "\\";
+                    ProjectPath = iniValue;
                     // ProjectPrevBase is the project path without its trailing backslash.
-                    ProjectPrevBase = CurrentFilename.Substring(0, CurrentFilename.Length-1);
+                    ProjectPrevBase = iniValue.Substring(0, iniValue.Length-1);
                 }
-                CurrentFilename = ini.IniReadValue("PATH", "EVENT_IMAGES");
-                if (CurrentFilename != string.Empty)
+                iniValue = ini.IniReadValue("PATH", "EVENT_IMAGES");
+                if (iniValue != string.Empty)
                 {
-                    if (!CurrentFilename.EndsWith("\\")) CurrentFilename = CurrentFilename + "\\";
-                    EbtImagePath = CurrentFilename;
+                    if (!iniValue.EndsWith("\\")) iniValue = iniValue + "\\";
+                    EbtImagePath = iniValue;
                 }
-                CurrentFilename = ini.IniReadValue("PATH", "BG_IMAGES");
-                if (CurrentFilename != string.Empty)
+                iniValue = ini.IniReadValue("PATH", "BG_IMAGES");
+                if (iniValue != string.Empty)
                 {
-                    if (!CurrentFilename.EndsWith("\\")) CurrentFilename = CurrentFilename + "\\";
-                    BgImagePath = CurrentFilename;
+                    if (!iniValue.EndsWith("\\")) iniValue = iniValue + "\\";
+                    BgImagePath = iniValue;
                 }
 
-                CurrentFilename = ini.IniReadValue("AUTOUPDATE", "URL");
-                if (CurrentFilename != string.Empty)
+                iniValue = ini.IniReadValue("AUTOUPDATE", "URL");
+                if (iniValue != string.Empty)
                 {
-                    AutoUpdateUrl = CurrentFilename;
+                    AutoUpdateUrl = iniValue;
                 }
             }
             catch { }

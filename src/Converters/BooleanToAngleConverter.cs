@@ -14,14 +14,14 @@ namespace IxleTec.Converters
       /// </summary>
       public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
       {
-         double intRetVal = 0;
+         double angle = 0;
 
          if (value != null)
          {
-            intRetVal = ((bool)value) == true ? 180 : 0;
+            angle = ((bool)value) == true ? 180 : 0;
          }
 
-         return intRetVal;
+         return angle;
 
       }
 

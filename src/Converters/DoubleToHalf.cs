@@ -15,14 +15,14 @@ namespace IxleTec.Converters
       /// </summary>
       public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
       {
-         double intVal = (double)value / 2;
+         double result = (double)value / 2;
 
          if (Window1.weltadexProject.State.VisArrowRechts == Visibility.Collapsed)
          {
-            intVal = (double)value;
+            result = (double)value;
          }
 
-         return intVal;
+         return result;
       }
 
       public object ConvertBack(object value, Type targetTypes, object parameter, CultureInfo culture)
