@@ -256,7 +256,7 @@ namespace IxleTec
         }
 
         /// <summary>
-        /// Holds only a count. The shown code never resizes any floor text collection to match it.
+        /// How many destination-call floor cells the preview shows; it resizes no collection.
         /// </summary>
         private int _FloorCount = 6;
         [System.Xml.Serialization.XmlAttribute]
